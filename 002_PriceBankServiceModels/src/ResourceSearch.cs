@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+
+using Newtonsoft.Json;
+using Newtonsoft.Json.Serialization;
+
+namespace PriceBankService.Models
+{
+    /// <summary>
+    /// Search hit for a resource, with identifiers and a nullable suggested price.
+    /// </summary>
+    [JsonObject(NamingStrategyType = typeof(CamelCaseNamingStrategy))]
+    public class ResourceSearch : BaseSearch, IHasClassifications, IHasDynamicProperties
+    {
+        /// <summary>
+        /// A public field, not a property, unlike every other member here.
+        /// </summary>
+        public List<IdentifierConnection> Identifiers;
+        public string Dimension { get; set; }        
+        public decimal? SuggestedPrice { get; set; }
+        public string UnitName { get; set; }
+        public string TypeName { get; set; }
+        public List<ClassificationConnection> Classifications { get; set; }
+        public List<DynamicPropertyConnection> DynamicProperties { get; set; }
+    }
+}

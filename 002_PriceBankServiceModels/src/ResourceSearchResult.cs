@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Serialization;
+
+namespace PriceBankService.Models
+{
+
+    /// <summary>
+    /// Page of resource hits; Count is a long and may exceed Documents.Count.
+    /// </summary>
+    [JsonObject(NamingStrategyType = typeof(CamelCaseNamingStrategy))]
+    public class ResourceSearchResult
+    {
+        public List<ResourceSearch> Documents { get; set; }
+        public long Count { get; set; }
+    }
+
+}

@@ -1,0 +1,451 @@
+using System;
+using System.IO;
+using System.Xml.Serialization;
+using System.Collections.ObjectModel;
+using System.Linq;
+namespace Qualeria.Calculation.IO.Common.NS3459.V2012
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "5.2.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.standard.no/ns3459")]
+    public class nstPrisinfoProsjektdata : nstPrisinfo, INS3459PrisInfoOptional, INS3459PrisInfo, INS3459PrisInfoExtras
+    {
+
+        private bool _shouldSerializeOpsjon;
+
+        private bool _shouldSerializeSum;
+
+        private bool _shouldSerializeEnhetspris;
+
+        private bool _shouldSerializeMengde;
+
+        private string _enhet;
+
+        private decimal _mengde;
+
+        private ObservableCollection<nstDelmengdeProsjektdata> _delmengder;
+
+        private decimal _enhetspris;
+
+        private decimal _sum;
+
+        private ObservableCollection<nstAvgiftProsjektdata> _avgifter;
+
+        private ObservableCollection<nstAnbyderpris> _anbyderpriser;
+
+        private bool _opsjon;
+
+        private static System.Xml.Serialization.XmlSerializer _serializer;
+
+        ObservableCollection<nstDelmengde> INS3459PrisInfo.Delmengder
+        {
+            get
+            {
+                return new ObservableCollection<nstDelmengde>(Delmengder.Cast<nstDelmengde>());
+            }
+            set
+            {
+                if (value != null) { Delmengder = new ObservableCollection<nstDelmengdeProsjektdata>(value.Cast<nstDelmengdeProsjektdata>()); }
+                else { Delmengder = null; }
+            }
+        }
+
+        public nstPrisinfoProsjektdata()
+        {
+            this._anbyderpriser = new ObservableCollection<nstAnbyderpris>();
+            this._avgifter = new ObservableCollection<nstAvgiftProsjektdata>();
+            this._delmengder = new ObservableCollection<nstDelmengdeProsjektdata>();
+            this._opsjon = false;
+            this._shouldSerializeSum = true;
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="normalizedString")]
+        public string Enhet
+        {
+            get
+            {
+                return this._enhet;
+            }
+            set
+            {
+                if ((this._enhet == value))
+                {
+                    return;
+                }
+                if (((this._enhet == null) 
+                            || (this._enhet.Equals(value) != true)))
+                {
+                    this._enhet = value;
+                    this.OnPropertyChanged("Enhet");
+                }
+            }
+        }
+
+        public decimal Mengde
+        {
+            get
+            {
+                return this._mengde;
+            }
+            set
+            {
+                if ((this._mengde.Equals(value) != true))
+                {
+                    this._mengde = value;
+                    this.OnPropertyChanged("Mengde");
+                }
+
+                this._shouldSerializeMengde = true;
+            }
+        }
+
+        [System.Xml.Serialization.XmlArrayItemAttribute("Delmengde", IsNullable=false)]
+        public ObservableCollection<nstDelmengdeProsjektdata> Delmengder
+        {
+            get
+            {
+                return this._delmengder;
+            }
+            set
+            {
+                if ((this._delmengder == value))
+                {
+                    return;
+                }
+                if (((this._delmengder == null) 
+                            || (this._delmengder.Equals(value) != true)))
+                {
+                    this._delmengder = value;
+                    this.OnPropertyChanged("Delmengder");
+                }
+            }
+        }
+
+        public decimal Enhetspris
+        {
+            get
+            {
+                return this._enhetspris;
+            }
+            set
+            {
+                if ((this._enhetspris.Equals(value) != true))
+                {
+                    this._enhetspris = value;
+                    this.OnPropertyChanged("Enhetspris");
+                }
+
+                this._shouldSerializeEnhetspris = true;
+            }
+        }
+
+        public decimal Sum
+        {
+            get
+            {
+                return this._sum;
+            }
+            set
+            {
+                if ((this._sum.Equals(value) != true))
+                {
+                    this._sum = value;
+                    this.OnPropertyChanged("Sum");
+                }
+
+                this._shouldSerializeSum = true;
+            }
+        }
+
+        [System.Xml.Serialization.XmlArrayItemAttribute("Avgift", IsNullable=false)]
+        public ObservableCollection<nstAvgiftProsjektdata> Avgifter
+        {
+            get
+            {
+                return this._avgifter;
+            }
+            set
+            {
+                if ((this._avgifter == value))
+                {
+                    return;
+                }
+                if (((this._avgifter == null) 
+                            || (this._avgifter.Equals(value) != true)))
+                {
+                    this._avgifter = value;
+                    this.OnPropertyChanged("Avgifter");
+                }
+            }
+        }
+
+        [System.Xml.Serialization.XmlArrayItemAttribute("Anbyderpris", IsNullable=false)]
+        public ObservableCollection<nstAnbyderpris> Anbyderpriser
+        {
+            get
+            {
+                return this._anbyderpriser;
+            }
+            set
+            {
+                if ((this._anbyderpriser == value))
+                {
+                    return;
+                }
+                if (((this._anbyderpriser == null) 
+                            || (this._anbyderpriser.Equals(value) != true)))
+                {
+                    this._anbyderpriser = value;
+                    this.OnPropertyChanged("Anbyderpriser");
+                }
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool Opsjon
+        {
+            get
+            {
+                return this._opsjon;
+            }
+            set
+            {
+                if ((this._opsjon.Equals(value) != true))
+                {
+                    this._opsjon = value;
+                    this.OnPropertyChanged("Opsjon");
+                }
+
+                this._shouldSerializeOpsjon = true;
+            }
+        }
+
+        private static System.Xml.Serialization.XmlSerializer SerializerXML
+        {
+            get
+            {
+                if ((_serializer == null))
+                {
+                    _serializer = new System.Xml.Serialization.XmlSerializerFactory().CreateSerializer(typeof(nstPrisinfoProsjektdata));
+                }
+                return _serializer;
+            }
+        }
+
+        public virtual bool ShouldSerializeDelmengder()
+        {
+            return ((this.Delmengder != null) 
+                        && (this.Delmengder.Count > 0));
+        }
+
+        public virtual bool ShouldSerializeAvgifter()
+        {
+            return ((this.Avgifter != null) 
+                        && (this.Avgifter.Count > 0));
+        }
+
+        public virtual bool ShouldSerializeAnbyderpriser()
+        {
+            return ((this.Anbyderpriser != null) 
+                        && (this.Anbyderpriser.Count > 0));
+        }
+
+        public virtual bool ShouldSerializeMengde()
+        {
+            if ((this._shouldSerializeMengde == true))
+            {
+                return true;
+            }
+            return (this._mengde != ((decimal)(0)));
+        }
+
+        public virtual bool ShouldSerializeEnhetspris()
+        {
+            if ((this._shouldSerializeEnhetspris == true))
+            {
+                return true;
+            }
+            return (this._enhetspris != ((decimal)(0)));
+        }
+
+        public virtual bool ShouldSerializeSum()
+        {
+            if ((this._shouldSerializeSum == true))
+            {
+                return true;
+            }
+            return (this._sum != ((decimal)(0)));
+        }
+
+        public virtual bool ShouldSerializeOpsjon()
+        {
+            if ((this._shouldSerializeOpsjon == true))
+            {
+                return true;
+            }
+            return (this._opsjon != false);
+        }
+
+        public virtual bool ShouldSerializeEnhet()
+        {
+            return !String.IsNullOrEmpty(this.Enhet);
+        }
+
+        public virtual string Serialize()
+        {
+            System.IO.StreamReader xmlSR = null;
+            System.IO.MemoryStream memStr = null;
+            try
+            {
+                memStr = new System.IO.MemoryStream();
+                System.Xml.XmlWriterSettings xws = new System.Xml.XmlWriterSettings();
+                System.Xml.XmlWriter xw = System.Xml.XmlWriter.Create(memStr, xws);
+                SerializerXML.Serialize(xw, this);
+                memStr.Seek(0, System.IO.SeekOrigin.Begin);
+                xmlSR = new System.IO.StreamReader(memStr);
+                return xmlSR.ReadToEnd();
+            }
+            finally
+            {
+                if ((xmlSR != null))
+                {
+                    xmlSR.Dispose();
+                }
+                if ((memStr != null))
+                {
+                    memStr.Dispose();
+                }
+            }
+        }
+
+        public static bool Deserialize(string input, out nstPrisinfoProsjektdata obj, out System.Exception exception)
+        {
+            exception = null;
+            obj = default(nstPrisinfoProsjektdata);
+            try
+            {
+                obj = Deserialize(input);
+                return true;
+            }
+            catch (System.Exception ex)
+            {
+                exception = ex;
+                return false;
+            }
+        }
+
+        public static bool Deserialize(string input, out nstPrisinfoProsjektdata obj)
+        {
+            System.Exception exception = null;
+            return Deserialize(input, out obj, out exception);
+        }
+
+        public static nstPrisinfoProsjektdata Deserialize(string input)
+        {
+            System.IO.StringReader stringReader = null;
+            try
+            {
+                stringReader = new System.IO.StringReader(input);
+                return ((nstPrisinfoProsjektdata)(SerializerXML.Deserialize(System.Xml.XmlReader.Create(stringReader))));
+            }
+            finally
+            {
+                if ((stringReader != null))
+                {
+                    stringReader.Dispose();
+                }
+            }
+        }
+
+        public static nstPrisinfoProsjektdata Deserialize(System.IO.Stream s)
+        {
+            return ((nstPrisinfoProsjektdata)(SerializerXML.Deserialize(s)));
+        }
+
+        public virtual bool SaveToFile(string fileName, out System.Exception exception)
+        {
+            exception = null;
+            try
+            {
+                SaveToFile(fileName);
+                return true;
+            }
+            catch (System.Exception ex)
+            {
+                exception = ex;
+                return false;
+            }
+        }
+
+        public virtual void SaveToFile(string fileName)
+        {
+            System.IO.StreamWriter streamWriter = null;
+            try
+            {
+                string xmlString = Serialize();
+                System.IO.FileInfo xmlFile = new System.IO.FileInfo(fileName);
+                streamWriter = xmlFile.CreateText();
+                streamWriter.WriteLine(xmlString);
+                streamWriter.Close();
+            }
+            finally
+            {
+                if ((streamWriter != null))
+                {
+                    streamWriter.Dispose();
+                }
+            }
+        }
+
+        public static bool LoadFromFile(string fileName, out nstPrisinfoProsjektdata obj, out System.Exception exception)
+        {
+            exception = null;
+            obj = default(nstPrisinfoProsjektdata);
+            try
+            {
+                obj = LoadFromFile(fileName);
+                return true;
+            }
+            catch (System.Exception ex)
+            {
+                exception = ex;
+                return false;
+            }
+        }
+
+        public static bool LoadFromFile(string fileName, out nstPrisinfoProsjektdata obj)
+        {
+            System.Exception exception = null;
+            return LoadFromFile(fileName, out obj, out exception);
+        }
+
+        public static nstPrisinfoProsjektdata LoadFromFile(string fileName)
+        {
+            System.IO.FileStream file = null;
+            System.IO.StreamReader sr = null;
+            try
+            {
+                file = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                sr = new System.IO.StreamReader(file);
+                string xmlString = sr.ReadToEnd();
+                sr.Close();
+                file.Close();
+                return Deserialize(xmlString);
+            }
+            finally
+            {
+                if ((file != null))
+                {
+                    file.Dispose();
+                }
+                if ((sr != null))
+                {
+                    sr.Dispose();
+                }
+            }
+        }
+    }
+}

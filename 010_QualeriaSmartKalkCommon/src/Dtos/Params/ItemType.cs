@@ -1,0 +1,14 @@
+namespace Qualeria.SmartKalk.Common.Dtos.Params;
+
+/// <summary>
+/// Single-character codes used in the Type fields.
+/// </summary>
+public class ItemType
+{
+    public const char ROOT = 'C';
+    public const char GROUP = 'G';
+    public const char ELEMENT = 'E';
+    public const char POST = 'P';
+    public const char DESCRIPTION = 'D';
+    public const char RESOURCE = 'R';
+}
