@@ -125,6 +125,13 @@ namespace Qualeria.PriceBank.Client
             return Execute<Sketch>(q, cred);
         }
 
+        public Mro GetMroForElement(string cred, Guid id)
+        {
+            var q = new RestRequest("Elements/{value}/Mro");
+            q.AddUrlSegment("value", id.ToString());
+            return Execute<Mro>(q, cred);
+        }
+
 
     }
 }

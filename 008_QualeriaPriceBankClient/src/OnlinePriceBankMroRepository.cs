@@ -82,6 +82,22 @@ namespace Qualeria.PriceBank.Client
             return result;
         }
 
+        public Mro GetMroForElement(Guid elementId)
+        {
+            var q = new ElementQueries(ConnectionInfo, Tenant, Timeout);
+            var result = q.GetMroForElement(Credentials, elementId);
+
+            if (q.LastException != null)
+            {
+                throw q.LastException;
+            }
+            if (!string.IsNullOrEmpty(q.LastErrorMessage))
+            {
+                throw new System.Net.WebException(q.LastErrorMessage);
+            }
+            return result;
+        }
+
         /// <summary>
         /// This Task is the contract type from Qualeria.PriceBank.Contracts, not
         /// System.Threading.Tasks.Task; nothing here is asynchronous.
