@@ -11,10 +11,7 @@ namespace PriceBankService.Models
     [JsonObject(NamingStrategyType = typeof(CamelCaseNamingStrategy))]
     public class ResourceSearch : BaseSearch, IHasClassifications, IHasDynamicProperties
     {
-        /// <summary>
-        /// A public field, not a property, unlike every other member here.
-        /// </summary>
-        public List<IdentifierConnection> Identifiers;
+        public List<IdentifierConnection> Identifiers { get; set; }
         public string Dimension { get; set; }        
         public decimal? SuggestedPrice { get; set; }
         public string UnitName { get; set; }

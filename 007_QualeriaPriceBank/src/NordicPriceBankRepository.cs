@@ -366,6 +366,106 @@ namespace Qualeria.PriceBank
 			};
 		}
 		/// <summary>
+		/// Dictionary form of the search, read with the same keys as the online repository; missing
+		/// or unparsable values leave that filter unset.
+		/// </summary>
+		public Contracts.ElementGroupSearchResult SearchElementGroups(string searchText, IDictionary<string, string> searchParameters, int startIndex = 0, int amount = 20)
+		{
+			BuildingType? buildingType = null;
+			Guid? buildingPart = null;
+			string ns8360Code = null;
+			string uvalue = null;
+			string fireclass = null;
+			string soundreduction = null;
+			string keyWord = null;
+
+			if (searchParameters != null && searchParameters.Any())
+			{
+				if (searchParameters.TryGetValue("BuildingPartId", out var buildingPartString) && Guid.TryParse(buildingPartString, out var buildingPartGuid))
+					buildingPart = buildingPartGuid;
+
+				if (searchParameters.TryGetValue("BuildingType", out var buildingTypeString) && Enum.TryParse<BuildingType>(buildingTypeString, out var buildingTypeEnum))
+					buildingType = buildingTypeEnum;
+
+				searchParameters.TryGetValue("NS8360Code", out ns8360Code);
+				searchParameters.TryGetValue("FireClass", out fireclass);
+				searchParameters.TryGetValue("KeyWord", out keyWord);
+				searchParameters.TryGetValue("SoundReduction", out soundreduction);
+				searchParameters.TryGetValue("UValue", out uvalue);
+			}
+
+			return SearchElementGroups(searchText, buildingType, buildingPart, ns8360Code, uvalue, fireclass, soundreduction, keyWord, startIndex, amount);
+		}
+
+		/// <summary>
+		/// Dictionary form of the post search, with the keys "ChapterId" and "MilestoneId".
+		/// </summary>
+		public Contracts.PostSearchResult SearchPost(string searchText, IDictionary<string, string> searchParameters, int startIndex = 0, int amount = 20)
+		{
+			BuildingType? buildingType = null;
+			Guid? chapter = null;
+			Guid? milestone = null;
+			string nscode = null;
+			string dimension = null;
+			string keyWord = null;
+
+			if (searchParameters != null && searchParameters.Any())
+			{
+				if (searchParameters.TryGetValue("BuildingType", out var buildingTypeString) && Enum.TryParse<BuildingType>(buildingTypeString, out var buildingTypeEnum))
+					buildingType = buildingTypeEnum;
+
+				if (searchParameters.TryGetValue("ChapterId", out var chapterString) && Guid.TryParse(chapterString, out var chapterGuid))
+					chapter = chapterGuid;
+
+				if (searchParameters.TryGetValue("MilestoneId", out var milestoneString) && Guid.TryParse(milestoneString, out var milestoneGuid))
+					milestone = milestoneGuid;
+
+				searchParameters.TryGetValue("NSCode", out nscode);
+				searchParameters.TryGetValue("Dimension", out dimension);
+				searchParameters.TryGetValue("KeyWord", out keyWord);
+			}
+
+			return SearchPost(searchText, buildingType, chapter, milestone, nscode, dimension, keyWord, startIndex, amount);
+		}
+
+		/// <summary>
+		/// Dictionary form of the resource search.
+		/// </summary>
+		public Contracts.ResourceSearchResult SearchResource(string searchText, IDictionary<string, string> searchParameters, int startIndex = 0, int amount = 20)
+		{
+			Guid? resourceTypeId = null;
+			string nobb = null;
+			string nrf = null;
+			string efo = null;
+			string dimension = null;
+			string keyWord = null;
+
+			if (searchParameters != null && searchParameters.Any())
+			{
+				if (searchParameters.TryGetValue("ResourceTypeId", out var resourceTypeIdString) && Guid.TryParse(resourceTypeIdString, out var resourceTypeIdGuid))
+					resourceTypeId = resourceTypeIdGuid;
+
+				searchParameters.TryGetValue("Nobb", out nobb);
+				searchParameters.TryGetValue("Nrf", out nrf);
+				searchParameters.TryGetValue("Efo", out efo);
+				searchParameters.TryGetValue("Dimension", out dimension);
+				searchParameters.TryGetValue("KeyWord", out keyWord);
+			}
+
+			return SearchResource(searchText, nobb, nrf, efo, dimension, keyWord, resourceTypeId, startIndex, amount);
+		}
+
+		public IEnumerable<Tenant> GetTenants()
+		{
+			throw new NotSupportedException();
+		}
+
+		public Tenant GetTenant(string tenantName)
+		{
+			throw new NotSupportedException();
+		}
+
+		/// <summary>
 		/// Blocks the calling thread until the service call finishes, so every public method here
 		/// is synchronous. Task.Run starts the call on the thread pool, so its continuations do not
 		/// need the caller's context to resume. GetResult rethrows the original exception instead
@@ -373,7 +473,7 @@ namespace Qualeria.PriceBank
 		/// </summary>
 		T Run<T>(Func<Task<T>> task)
 		{
-			var x = Task.Run(task).GetAwaiter().GetResult();
+			var x = System.Threading.Tasks.Task.Run(task).GetAwaiter().GetResult();
 			return x;
 		}
 
@@ -655,18 +755,18 @@ namespace Qualeria.PriceBank
 		/// Any building type outside the three cases listed, including null, maps to null, which
 		/// leaves the group search unfiltered by type.
 		/// </summary>
-		WorkTypeCode? ConvertBuildingType(Qualeria.PriceBank.Contracts.BuildingType? buildingType)
+		PriceBankService.Client.Queries.WorkTypeCode? ConvertBuildingType(Qualeria.PriceBank.Contracts.BuildingType? buildingType)
 		{
 			switch (buildingType)
 			{
-				case Contracts.BuildingType.Residential:
-					return WorkTypeCode.Residental;
+				case Contracts.BuildingType.Construction:
+					return PriceBankService.Client.Queries.WorkTypeCode.Construction;
 
-				case Contracts.BuildingType.Office:
-					return WorkTypeCode.Commercial;
+				case Contracts.BuildingType.Rehab:
+					return PriceBankService.Client.Queries.WorkTypeCode.Rehab;
 
-				case Contracts.BuildingType.StorageAndOther:
-					return WorkTypeCode.Facility;
+				case Contracts.BuildingType.Demolition:
+					return PriceBankService.Client.Queries.WorkTypeCode.Demolition;
 			}
 
 			return null;

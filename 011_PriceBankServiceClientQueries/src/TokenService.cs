@@ -11,6 +11,13 @@ namespace PriceBankService.Client.Queries
         private static TokenResponse _token;
         private readonly string _clientId;
         private readonly string _clientSecret;
+        private static string _overrideIdentityEndpoint;
+
+        /// <summary>
+        /// Write-only and static, like QueryClient.Endpoint: the identity server address every
+        /// instance asks for its discovery document.
+        /// </summary>
+        public static string IdentityEndpoint { set => _overrideIdentityEndpoint = value; }
 
         public TokenService(string clientId, string clientSecret)
         {
@@ -27,7 +34,7 @@ namespace PriceBankService.Client.Queries
         /// </summary>
         public async Task<string> GetToken()
         {
-            var disco = await _client.GetDiscoveryDocumentAsync("https://pricebank-identity.example");
+            var disco = await _client.GetDiscoveryDocumentAsync(_overrideIdentityEndpoint ?? "https://pricebank-identity.example");
             if (disco.IsError)
             {
                 Console.WriteLine(disco.Error);
