@@ -1,0 +1,8 @@
+namespace Qualeria.NS3420.Common.Dtos {
+    /// <summary>
+    /// Formatted text of a book.
+    /// </summary>
+    public class Markup
+    {
+    }
+}
