@@ -1,0 +1,7 @@
+namespace Qualeria.SmartKalk.Common.Dtos.Document;
+
+/// <summary>
+/// A link from a tree document to another document.
+/// </summary>
+public class DocumentLinkDto {
+}

@@ -1,0 +1,6 @@
+namespace Qualeria.Calculation.Common.Contact.Interfaces
+{
+    public interface IContact
+    {
+    }
+}

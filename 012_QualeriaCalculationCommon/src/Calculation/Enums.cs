@@ -1,0 +1,18 @@
+namespace Qualeria.Calculation.Common
+{
+    /// <summary>
+    /// What a resource is; prices and markups differ by kind.
+    /// </summary>
+    public enum ResourceKind
+    {
+        Material,
+    }
+
+    public enum ArticleNumberType
+    {
+    }
+
+    public enum OriginType
+    {
+    }
+}
