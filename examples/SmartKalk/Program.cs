@@ -1,20 +1,25 @@
 using System.Security.Claims;
 using Microsoft.AspNetCore.Http;
+using System.Text.Json;
 using Qualeria.Calculation.Common.Fast.DTOs;
+using Qualeria.Calculation.IO.Common.Pricing;
 using Qualeria.SmartKalk.Common;
 using Qualeria.SmartKalk.Common.Enums;
 using Qualeria.SmartKalk.Common.IO;
 
 // Usage: SmartKalk user <claim=value>...
 //        SmartKalk load <file.sk5>
+//        SmartKalk price <file.sk5> <candidates.json>
 switch (args.FirstOrDefault())
 {
     case "user":
         return User(args.Skip(1));
     case "load" when args.Length == 2:
         return Load(args[1]);
+    case "price" when args.Length == 3:
+        return await Price(args[1], args[2]);
     default:
-        Console.Error.WriteLine("Usage: SmartKalk user <claim=value>... | load <file.sk5>");
+        Console.Error.WriteLine("Usage: SmartKalk user <claim=value>... | load <file.sk5> | price <file.sk5> <candidates.json>");
         return 1;
 }
 
@@ -55,11 +60,36 @@ static int Load(string file)
     return 0;
 }
 
+static async Task<int> Price(string file, string candidatesFile)
+{
+    var (calculation, _, _) = Sk4Helper.LoadSk5WithDocuments(file, false, null, Guid.Empty);
+    var candidates = JsonSerializer.Deserialize<List<PriceCandidate>>(File.ReadAllText(candidatesFile), new JsonSerializerOptions(JsonSerializerDefaults.Web));
+    // Applying a candidate sets the post's own unit cost to the candidate's price.
+    var result = await new Ns3420AutoPricer(new CandidateFile(candidates)).PriceAsync(calculation,
+        (post, candidate, _) => { post.UnitCost = (double)candidate.Price; return Task.FromResult(true); }, null, CancellationToken.None);
+    Console.WriteLine($"Priced {result.Priced.Count} of {result.PostCount} NS 3420 posts");
+    foreach (var priced in result.Priced)
+    {
+        Console.WriteLine($"  {priced.PostCode} <- {priced.CandidateNs3420Code} {priced.CandidateName} ({priced.Kind}), unit cost now {calculation.AllItems[priced.PostId].UnitCost}");
+    }
+    return 0;
+}
+
 static void PrintItem(FastItem item, double quantity, string indent)
 {
-    Console.WriteLine($"{indent}{item.Type} {item.Name} x {quantity}");
+    Console.WriteLine($"{indent}{item.Type} {item.Name} {(item as FastPost)?.Code} x {quantity}");
     foreach (var edge in item.OrderedOutEdges)
     {
         PrintItem(edge.Target, edge.Quantity, indent + "  ");
     }
+}
+
+/// <summary>
+/// Price candidates read from a JSON file; a search returns those whose code starts with the searched code
+/// up to its wildcards.
+/// </summary>
+sealed class CandidateFile(List<PriceCandidate> candidates) : INs3420PriceCandidateSource
+{
+    public Task<IReadOnlyList<PriceCandidate>> SearchByNsCodeAsync(string ns3420Code, CancellationToken cancellationToken) =>
+        Task.FromResult<IReadOnlyList<PriceCandidate>>(candidates.Where(c => Ns3420CodeMatcher.IsMatch(c.Ns3420Code, ns3420Code) && c.Ns3420Code.Length >= ns3420Code.Length).ToList());
 }

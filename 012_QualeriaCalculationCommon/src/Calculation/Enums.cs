@@ -15,4 +15,12 @@ namespace Qualeria.Calculation.Common
     public enum OriginType
     {
     }
+
+    /// <summary>
+    /// The standard a post's code belongs to.
+    /// </summary>
+    public enum CodeType
+    {
+        NS3420,
+    }
 }
