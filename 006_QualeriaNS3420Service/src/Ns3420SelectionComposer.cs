@@ -51,7 +51,7 @@ public sealed class Ns3420SelectionComposer : INs3420SelectionComposer
 			if (requestColumn is null || (string.IsNullOrEmpty(requestColumn.SelectionGuid) &&
 			    string.IsNullOrEmpty(requestColumn.Value)))
 			{
-				validationErrors.Add(new Ns3420ValidationErrorDto(Ns3420SelectionError.MatrixSelectionRequired,
+				validationErrors.Add(new Ns3420ValidationErrorDto(Ns3420SelectionError.MissingMatrixSelection,
 					column.ColumnHeading));
 				continue;
 			}
@@ -87,7 +87,7 @@ public sealed class Ns3420SelectionComposer : INs3420SelectionComposer
 			matrixOtherTexts[i] = requestColumn.OtherText;
 			if (Ns3420SelectionRules.NeedsOtherText(pick) && string.IsNullOrWhiteSpace(requestColumn.OtherText))
 			{
-				validationErrors.Add(new Ns3420ValidationErrorDto(Ns3420SelectionError.OtherTextRequired,
+				validationErrors.Add(new Ns3420ValidationErrorDto(Ns3420SelectionError.MissingOtherText,
 					column.ColumnHeading));
 			}
 		}
@@ -102,7 +102,7 @@ public sealed class Ns3420SelectionComposer : INs3420SelectionComposer
 				Ns3420SelectionRules.NormalizedEquals(k.Keyword, keyword.Text));
 			if (answer is null || string.IsNullOrWhiteSpace(answer.Text))
 			{
-				validationErrors.Add(new Ns3420ValidationErrorDto(Ns3420SelectionError.KeywordAnswerRequired,
+				validationErrors.Add(new Ns3420ValidationErrorDto(Ns3420SelectionError.MissingKeywordSelection,
 					keyword.Text));
 			}
 
@@ -123,7 +123,7 @@ public sealed class Ns3420SelectionComposer : INs3420SelectionComposer
 
 				if (!TryMapDemandGroup(demandDto.Group, out var group))
 				{
-					validationErrors.Add(new Ns3420ValidationErrorDto(Ns3420SelectionError.DemandGroupInvalid,
+					validationErrors.Add(new Ns3420ValidationErrorDto(Ns3420SelectionError.UnknownDemandGroup,
 						demandDto.Group));
 					continue;
 				}

@@ -128,7 +128,7 @@ public sealed class Ns3420SelectionParser : INs3420SelectionParser
 
         if (detailHeadings.Count == 0)
         {
-            var noMatch = new List<Ns3420ValidationErrorDto> { new(Ns3420SelectionError.DetailHeadingNotFound, code) };
+            var noMatch = new List<Ns3420ValidationErrorDto> { new(Ns3420SelectionError.DetailNotFound, code) };
             return new Ns3420ParsedStateDto(
                 false, bookId2, heading.Id, null,
                 Array.Empty<Ns3420ColumnSelectionDto>(),
@@ -169,7 +169,7 @@ public sealed class Ns3420SelectionParser : INs3420SelectionParser
             // detail-not-found error is added only when nothing more specific was recorded.
             if (errors.Count == 0)
             {
-                errors.Add(new Ns3420ValidationErrorDto(Ns3420SelectionError.DetailHeadingNotFound, code));
+                errors.Add(new Ns3420ValidationErrorDto(Ns3420SelectionError.DetailNotFound, code));
             }
 
             return new Ns3420ParsedStateDto(
@@ -347,7 +347,7 @@ public sealed class Ns3420SelectionParser : INs3420SelectionParser
             if (item is null && currentValue != ch.ToString())
             {
                 // The value is part of the code but not valid for this book.
-                errors.Add(new Ns3420ValidationErrorDto(Ns3420SelectionError.MatrixValueNotFound, currentValue));
+                errors.Add(new Ns3420ValidationErrorDto(Ns3420SelectionError.MatrixSelectionNotFound, currentValue));
 
                 for (int i = col; i < detail.Columns.Count; i++)
                 {
@@ -418,7 +418,7 @@ public sealed class Ns3420SelectionParser : INs3420SelectionParser
             if (item is null)
             {
                 errors.Add(new Ns3420ValidationErrorDto(
-                    Ns3420SelectionError.MatrixValueNotFound, entry.KeyWord + " - " + entry.Text));
+                    Ns3420SelectionError.MatrixSelectionNotFound, entry.KeyWord + " - " + entry.Text));
                 columns.Add(new Ns3420ColumnSelectionDto(i, null, null, null));
                 continue;
             }

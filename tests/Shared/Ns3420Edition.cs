@@ -18,8 +18,11 @@ public static class Ns3420Edition
 
     public static string NewRoot() => Path.Combine(Path.GetTempPath(), "ns" + Guid.NewGuid().ToString("N"));
 
-    /// <summary>Writes the edition and returns its root folder; withCommonBooks adds books "0" and "1".</summary>
-    public static string Write(string root, string revision, bool withCommonBooks = true)
+    /// <summary>
+    /// Writes the edition and returns its root folder; withCommonBooks adds books "0" and "1", withBookE
+    /// books "B" (no headings) and "BE" (heading "1", detail "1" without columns).
+    /// </summary>
+    public static string Write(string root, string revision, bool withCommonBooks = true, bool withBookE = false)
     {
         var folder = Directory.CreateDirectory(Path.Combine(root, revision)).FullName;
         var books = new List<BookSource> { MainBook() };
@@ -30,6 +33,16 @@ public static class Ns3420Edition
             {
                 BookId = "1", Guid = CommonGuid, BookName = "Fellesbestemmelser", Children = [], SectionEntries = [], DetailHeadings = [],
                 CompleteManual = [Spec("y1.1)", "Tilleggsarbeid felles", null), Spec("y3.9)", "Forklaring felles", "B1.2", "c-guid")],
+            });
+        }
+        if (withBookE)
+        {
+            books.Add(new BookSource { BookId = "B", Guid = Guid.NewGuid().ToString(), BookName = "Grunnarbeid", Children = [], SectionEntries = [], DetailHeadings = [] });
+            books.Add(new BookSource
+            {
+                BookId = "BE", Guid = Guid.NewGuid().ToString(), BookName = "Installasjoner", SectionEntries = [], Matrices = [],
+                Children = [new Heading { Id = "1", BookId = "BE", Text = "Rør", Children = [] }],
+                DetailHeadings = [new DetailHeading { Id = "1", BookId = "BE", HeadingId = "1", Text = "Rørføring", Columns = [], KeyWords = [] }],
             });
         }
         var options = MessagePackSerializerOptions.Standard.WithResolver(ContractlessStandardResolver.Instance);

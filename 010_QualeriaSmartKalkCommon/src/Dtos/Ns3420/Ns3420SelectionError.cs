@@ -39,5 +39,17 @@ public enum Ns3420SelectionError
     UnknownDemandGroup = 10,
 
     /// <summary>Hierarchical resources are not supported.</summary>
-    HierarchicalNotSupported = 11
+    HierarchicalNotSupported = 11,
+
+    /// <summary>No book id prefixes the code, or no code was given.</summary>
+    BookNotFound = 12,
+
+    /// <summary>No heading of the book matches the code.</summary>
+    HeadingNotFound = 13,
+
+    /// <summary>Book E codes can be imported but not composed.</summary>
+    BookEIsImportOnly = 14,
+
+    /// <summary>The detail's column letters do not match its column count.</summary>
+    MatrixSelectionCountMismatch = 15
 }
