@@ -365,6 +365,7 @@ namespace Qualeria.PriceBank
 				TotalResult = Convert.ToInt32(result.Count)
 			};
 		}
+
 		/// <summary>
 		/// Dictionary form of the search, read with the same keys as the online repository; missing
 		/// or unparsable values leave that filter unset.
