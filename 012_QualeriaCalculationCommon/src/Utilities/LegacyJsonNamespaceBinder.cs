@@ -46,7 +46,7 @@ namespace Qualeria.Utilities
             foreach (string argument in SplitArguments(typeName[(bracket + 1)..typeName.LastIndexOf(']')]))
             {
                 // Each argument is "[Full.Name, Assembly, ...]"; the assembly part is ignored.
-                Type resolved = Resolve(TrimAssembly(argument.Trim()[1..^1]));
+                Type resolved = Resolve(SplitArguments(argument.Trim()[1..^1]).First());
                 if (resolved == null)
                     return null;
                 arguments.Add(resolved);
@@ -54,6 +54,9 @@ namespace Qualeria.Utilities
             return type.MakeGenericType(arguments.ToArray());
         }
 
+        /// <summary>
+        /// Splits at the commas outside brackets, so "A[[B, C]], D" gives "A[[B, C]]" and " D".
+        /// </summary>
         private static IEnumerable<string> SplitArguments(string list)
         {
             int depth = 0, start = 0;
@@ -68,22 +71,6 @@ namespace Qualeria.Utilities
                 }
             }
             yield return list[start..];
-        }
-
-        /// <summary>
-        /// Cuts "Name[[...]], Assembly" to "Name[[...]]", leaving commas inside brackets alone.
-        /// </summary>
-        private static string TrimAssembly(string qualifiedName)
-        {
-            int depth = 0;
-            for (int i = 0; i < qualifiedName.Length; i++)
-            {
-                if (qualifiedName[i] == '[') depth++;
-                else if (qualifiedName[i] == ']') depth--;
-                else if (qualifiedName[i] == ',' && depth == 0)
-                    return qualifiedName[..i];
-            }
-            return qualifiedName;
         }
     }
 }
