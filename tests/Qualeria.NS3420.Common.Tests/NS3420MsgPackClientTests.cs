@@ -62,6 +62,17 @@ public class NS3420MsgPackClientTests
     }
 
     [Fact]
+    public void Search_UnderFolderWithUnderscore_TakesBookIdsFromFileNames()
+    {
+        var root = Ns3420Edition.Write(Path.Combine(Ns3420Edition.NewRoot(), "my_ed"), "2024", withBookE: true);
+        var client = new NS3420MsgPackClient(root, new NS3420Version { Version = 2024, Name = "2024" });
+        Assert.True(client.Initialize());
+
+        Assert.Equal([("F", "1AB"), ("BE", "1")], client.SearchDetailedHeadings("R").Select(d => (d.BookId, d.Id)));
+        Assert.Equal(["F", "0", "1", "B", "BE"], client.Sources.Keys);
+    }
+
+    [Fact]
     public void MatrixAndKeywordSelections()
     {
         var client = Client();
@@ -103,9 +114,13 @@ public class NS3420MsgPackClientTests
     public void Appendices_EmbeddedFrom2019_FromServerBefore_CachedUntilInitialize()
     {
         var client = Client();
-        var embedded = Assert.Single(client.GetAppendixList());
-        Assert.Equal(("A", "1", "Toleranser"), (embedded.Code, embedded.Index, ((EmbeddedAppendix)embedded).Title));
+        var embedded = (EmbeddedAppendix)Assert.Single(client.GetAppendixList());
+        Assert.Equal(("A", "1", "Toleranser", null), (embedded.Code, embedded.Index, embedded.Title, embedded.Heading));
         Assert.Same(client.GetAppendixList(), client.GetAppendixList());
+        foreach (var book in client.GetBooks())
+            client.InitializeBookFrom(book, client.Sources[book.Id]);
+        Assert.Equal(("Tillegg A", "Stender i lodd"), (embedded.Heading, Assert.Single(embedded.Sections).Text));
+        Assert.Same(embedded, Assert.Single(client.GetAppendixList()));
 
         var old = Client("2012", 2012);
         var server = new FileServer(old.BasePath);

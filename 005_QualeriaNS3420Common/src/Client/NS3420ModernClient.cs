@@ -161,7 +161,7 @@ namespace Qualeria.NS3420.Common.Client
             try
             {
                 BookSource source = null;
-                var parts = fullName
+                var parts = Path.GetFileName(fullName)
                     .Replace("." + this._extension, "")
                     .Split('_');
 
