@@ -8,7 +8,8 @@ namespace Ns3420.Tests;
 /// <summary>
 /// Writes a small NS3420 edition as the clients read it: &lt;root&gt;/&lt;revision&gt;/Sources.xml and
 /// NS3420_&lt;revision&gt;_&lt;Part&gt;.mpk books serialized with MessagePack's contractless resolver.
-/// Book "F" has headings B, B1 and B1.2 with detail "1AB" (columns A and B), so "FB1.2123" is a full code.
+/// Book "F" has headings B, B1 and B1.2 with detail "1AB" (columns A and B), so "FB1.2123" is a full code,
+/// and carries appendix A-1; the other books carry an empty appendix list.
 /// </summary>
 public static class Ns3420Edition
 {
@@ -50,6 +51,7 @@ public static class Ns3420Edition
         foreach (var book in books)
         {
             var fileName = $"NS3420_{revision}_{book.BookId}.mpk";
+            book.EmbeddedAppendices ??= [];
             File.WriteAllBytes(Path.Combine(folder, fileName), MessagePackSerializer.Serialize(book, options));
             sources.Add(new XElement("BookSource", new XAttribute("Part", book.BookId), new XAttribute("Id", book.Guid),
                 new XElement("Name", book.BookName), new XElement("FileName", fileName),
@@ -94,6 +96,7 @@ public static class Ns3420Edition
             ],
             CompleteManual = [Spec("y1.1)", "Tilleggsarbeid ved stender", "B1.2"), Spec("y2.1)", "Tilleggsarbeid uten overskrift", null), Spec("y3.9)", "Forklaring stenderverk", "B1.2"), Spec("x1", "Farge forklart", "B1.2", "f-guid")],
             BookManual = [Spec("m1", "Tømrerarbeid generelt", null)],
+            EmbeddedAppendices = [new EmbeddedAppendix { Code = "A", Index = "1", Title = "Toleranser", Heading = "Tillegg A", Markups = [], Sections = [Spec("A1", "Stender i lodd", null)] }],
         };
     }
 }
