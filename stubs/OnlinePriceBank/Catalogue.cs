@@ -9,7 +9,7 @@ public class Catalogue
     public List<ElementWithChildren> Elements { get; set; } = [];
     public List<PostWithResouces> Posts { get; set; } = [];
     public List<Resource> Resources { get; set; } = [];
-    public List<Building> Buildings { get; set; } = [];
+    public List<CatalogueBuilding> Buildings { get; set; } = [];
     public List<Sketch> Sketches { get; set; } = [];
     public List<Chapter> Chapters { get; set; } = [];
     public List<Milestone> Milestones { get; set; } = [];
@@ -28,4 +28,10 @@ public class Catalogue
     public Dictionary<string, Mro> Mro { get; set; } = [];
     /// <summary>Keyed by "buildingId/effortId".</summary>
     public Dictionary<string, MroBuilding> MroBuildings { get; set; } = [];
+}
+
+/// <summary>A catalogue building with the NS 3457 code that searchBuildings filters on and returns.</summary>
+public class CatalogueBuilding : Building
+{
+    public string? NS3457Code { get; set; }
 }

@@ -30,7 +30,7 @@ public static class OnlinePriceBankService
                 await next();
         });
 
-        app.MapGet("/searchBuildings", (HttpRequest r) => Page(r, data.Buildings.Where(b => Contains(b.Name, r, "searchText")),
+        app.MapGet("/searchBuildings", (HttpRequest r) => Page(r, data.Buildings.Where(b => Contains(b.Name, r, "searchText") && Equal(b.NS3457Code, r, "ns3457Code")),
             (list, total) => new BuildingSearchResult { SearchResult = list.Select(Copy<BuildingShort>).ToList(), TotalResult = total }));
         app.MapGet("/Buildings/{id:guid}", (Guid id) => Found(data.Buildings.FirstOrDefault(b => b.Id == id)));
         app.MapGet("/Buildings/{id:guid}/Sketch", (Guid id) => Found(SketchOf(data, data.Buildings.FirstOrDefault(b => b.Id == id)?.SketchId)));

@@ -63,6 +63,8 @@ public class OnlinePriceBankTests(StandIn standIn) : IClassFixture<StandIn>
         Assert.Equal(2, repository.SearchResource(null, new Dictionary<string, string> { ["Dimension"] = "48x198" }).TotalResult);
         Assert.Single(repository.SearchResource(null, new Dictionary<string, string> { ["ResourceTypeId"] = "7e000000-0000-0000-0000-000000000001", ["Nobb"] = "1001" }).SearchResult);
         Assert.Equal("Enebolig", Assert.Single(repository.SearchBuildings("bolig", null).SearchResult).Name);
+        var coded = Assert.Single(repository.SearchBuildings(null, "131").SearchResult);
+        Assert.Equal(("Rekkehus", "131"), (coded.Name, coded.NS3457Code));
 
         var element = repository.GetElement(Element);
         Assert.Equal("Bindingsverk yttervegg", Assert.Single(element.Posts).Post.Name);
