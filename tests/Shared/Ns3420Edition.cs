@@ -55,7 +55,7 @@ public static class Ns3420Edition
             File.WriteAllBytes(Path.Combine(folder, fileName), MessagePackSerializer.Serialize(book, options));
             sources.Add(new XElement("BookSource", new XAttribute("Part", book.BookId), new XAttribute("Id", book.Guid),
                 new XElement("Name", book.BookName), new XElement("FileName", fileName),
-                book.BookId == "F" ? new XElement("Appendices", new XElement("Appendix", new XAttribute("Code", "A"), new XAttribute("Index", "1"), new XAttribute("Title", "Toleranser"))) : null));
+                book.EmbeddedAppendices.Count > 0 ? new XElement("Appendices", book.EmbeddedAppendices.Select(a => new XElement("Appendix", new XAttribute("Code", a.Code), new XAttribute("Index", a.Index), new XAttribute("Title", a.Title)))) : null));
         }
         sources.Save(Path.Combine(folder, "Sources.xml"));
         return root;
