@@ -147,10 +147,13 @@ public sealed class Ns3420SelectionParser : INs3420SelectionParser
         // becomes the backup, and its columns are returned so the user sees how far the code got.
         foreach (DetailHeading dh in detailHeadings)
         {
+            int rejectedErrors = errors.Count;
             (bool final, bool incomplete, IReadOnlyList<Ns3420ColumnSelectionDto> columns) =
                 TryMatchDetail(client, bookId2, bookAndHeading, code, dh, errors);
             if (final)
             {
+                // The errors of the details tried before belong to them, not to the match.
+                errors.RemoveRange(0, rejectedErrors);
                 match = dh;
                 matchColumns = columns;
                 break;

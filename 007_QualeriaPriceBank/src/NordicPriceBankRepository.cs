@@ -95,7 +95,7 @@ namespace Qualeria.PriceBank
 		/// When _fakeGroups is set, the id is treated as a single element and wrapped in a
 		/// one-alternative group with no matrix. That lets callers use group-shaped results against
 		/// a service that only returns elements. If the element lookup returns null, r stays null
-		/// and ConvertElementGroup receives null.
+		/// and null is returned.
 		/// </summary>
 		public ElementGroupWithAlternativesAndChildren GetElementGroupWithAlternativesAndChildren(Guid id)
 		{
@@ -129,7 +129,7 @@ namespace Qualeria.PriceBank
 			{
 				r = Run(() => client.GetElementGroup(id));
 			}
-			return ConvertElementGroup(r);
+			return r == null ? null : ConvertElementGroup(r);
 		}
 
 		public Sketch GetElementSketch(Guid id)
@@ -569,7 +569,7 @@ namespace Qualeria.PriceBank
 		/// </summary>
 		ElementWithChildren ConvertElement(PriceBankService.Models.Element element)
 		{
-			var bp = element.Classifications.FirstOrDefault(i => i.Type == Config.BuildingPartType);
+			var bp = element.Classifications?.FirstOrDefault(i => i.Type == Config.BuildingPartType);
 			return new ElementWithChildren()
 			{
 				AdjustmentFactor = ConvertAdjustmentFactor(element.AdjustmentFactors),

@@ -25,7 +25,7 @@ namespace Qualeria.PriceBank.Client
             // A new query object per call, so LastException and LastErrorMessage reflect only this
             // request.
             var q = new CheckListQueries(ConnectionInfo, Tenant, Timeout);
-            var result = q.GetElementCheckList(Credentials, id);
+            var result = q.GetElementCheckList(cred, id);
 
             // A captured exception is checked before the error message, so it wins when both are
             // set.
@@ -45,7 +45,7 @@ namespace Qualeria.PriceBank.Client
         public CheckListSearchResult SearchCheckLists(string cred, string name = null, string mainGroup = null, int startIndex = 0, int amount = 100)
         {
             var q = new CheckListQueries(ConnectionInfo, Tenant, Timeout);
-            var result = q.SearchCheckLists(Credentials, name, mainGroup, startIndex, amount);
+            var result = q.SearchCheckLists(cred, name, mainGroup, startIndex, amount);
 
             if (q.LastException != null)
             {

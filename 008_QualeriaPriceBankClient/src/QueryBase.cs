@@ -57,14 +57,8 @@ namespace Qualeria.PriceBank.Client
                 request.AddHeader("Tenant", Tenant);
 
             var response = _client.Execute<T>(request);
-            // LastException is only set, never cleared, so once a query object has failed it keeps
-            // reporting that failure on later calls even if they succeed.
-            if (response.ErrorException != null)
-            {
-                LastException = response.ErrorException;
-            }
-            // LastErrorMessage is overwritten on every call, including with null when the request
-            // succeeds.
+            // Both are overwritten on every call, including with null when the request succeeds.
+            LastException = response.ErrorException;
             LastErrorMessage = response.ErrorMessage;
             
             // On failure the result is response.Data, which is null when nothing was deserialized.

@@ -70,6 +70,10 @@ namespace Qualeria.PriceBank.Client
             {
                 var remainingIds = ids.Skip(numOfResourcesReturned).Take(maxPrCall).ToList();
                 var returnedResources = GetResourcesCore(cred, remainingIds);
+                // A failed batch ends the fetch and leaves its error on LastException and
+                // LastErrorMessage.
+                if (returnedResources == null)
+                    break;
                 resources.AddRange(returnedResources);
 
                 // Advances by ids sent, not by items received, so a batch that returns fewer items

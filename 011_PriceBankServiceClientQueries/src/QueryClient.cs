@@ -79,14 +79,13 @@ namespace PriceBankService.Client.Queries
             return response.Data;
         }
         /// <summary>
-        /// Despite the name, this sends POST with the string serialized as the JSON body, not in
-        /// the path.
+        /// Like the Guid overload, the string fills the "{id}" placeholder in url.
         /// </summary>
         public async Task<T> Get<T>(string url, string id)
         {
             if (Version != null) url += $"/version/{Version.Value}";
-            var client = new RestRequest(url, Method.POST);
-            client.AddJsonBody(id);
+            var client = new RestRequest(url, Method.GET);
+            client.AddUrlSegment("id", id);
             client.AddHeader("Authorization", $"Bearer {await _tokenService.GetToken()}");
             var response = await Client.ExecuteTaskAsync<T>(client);
             if (!response.IsSuccessful) throw new Exception(response.ErrorMessage, response.ErrorException);

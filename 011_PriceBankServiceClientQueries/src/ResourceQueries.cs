@@ -34,6 +34,7 @@ namespace PriceBankService.Client.Queries
             {
                 SearchString = searchText,
                 Dimension = dimension,
+                Type = resourceTypeId?.ToString(),
                 Skip = startIndex,
                 Take = amount,
                 Identifiers = identifiers

@@ -8,7 +8,6 @@ namespace PriceBankService.Client.Queries
     public class TokenService : ITokenService
     {
         private static HttpClient _client;
-        private static TokenResponse _token;
         private readonly string _clientId;
         private readonly string _clientSecret;
         private static string _overrideIdentityEndpoint;
@@ -21,9 +20,8 @@ namespace PriceBankService.Client.Queries
 
         public TokenService(string clientId, string clientSecret)
         {
-            // The static HttpClient is replaced by each new instance, so all instances share the
-            // last one created.
-            _client = new HttpClient();
+            // The static HttpClient is created by the first instance and shared by all.
+            _client ??= new HttpClient();
             _clientId = clientId;
             _clientSecret = clientSecret;
         }
@@ -41,7 +39,7 @@ namespace PriceBankService.Client.Queries
                 throw new Exception(disco.Error);
             }
 
-            _token = await _client.RequestClientCredentialsTokenAsync(new ClientCredentialsTokenRequest
+            var token = await _client.RequestClientCredentialsTokenAsync(new ClientCredentialsTokenRequest
             {
                 Address = disco.TokenEndpoint,
                 ClientId = _clientId,
@@ -49,13 +47,13 @@ namespace PriceBankService.Client.Queries
                 Scope = "UserApi"
             });
             // Errors are written to the console and also thrown, so callers see them both ways.
-            if (_token.IsError)
+            if (token.IsError)
             {
-                Console.WriteLine(_token.Error);
-                throw new Exception(_token.Error);
+                Console.WriteLine(token.Error);
+                throw new Exception(token.Error);
             }
 
-            return _token.AccessToken;
+            return token.AccessToken;
         }
     }
 }

@@ -93,6 +93,7 @@ public static class NordicPriceBankService
         {
             var p = await Body<ResourceSearchParameters>(r);
             return Page(p, data.Resources.Where(x => Matches(p.SearchString, x.Name) && (p.Dimension == null || p.Dimension == x.Dimension)
+                    && (p.Type == null || data.Classifications.Any(c => string.Equals(c.Id, p.Type, StringComparison.OrdinalIgnoreCase) && c.Code == x.TypeCode))
                     && (p.Identifiers ?? []).All(i => Identifiers(x).Any(c => string.Equals(c.Type, i.Type, StringComparison.OrdinalIgnoreCase) && c.Value == i.Value))),
                 x => { var s = Copy<ResourceSearch>(x); s.Identifiers = Identifiers(x).ToList(); return s; },
                 (docs, count) => new ResourceSearchResult { Documents = docs, Count = count });
@@ -108,13 +109,12 @@ public static class NordicPriceBankService
         return app;
     }
 
-    /// <summary>GET kind/{id}, POST kind/many with an id array, and POST kind/{id} with the id as a JSON string.</summary>
+    /// <summary>GET kind/{id} and POST kind/many with an id array.</summary>
     private static void MapLookups<T>(RouteGroupBuilder api, string kind, List<T> items) where T : BaseModel
     {
         T? Find(string id) => items.FirstOrDefault(i => string.Equals(i.Id, id, StringComparison.OrdinalIgnoreCase) || string.Equals(i.InternalId, id, StringComparison.OrdinalIgnoreCase));
         api.MapGet($"/{kind}/{{id}}", (string id) => Find(id) is { } item ? Json(item) : Results.NotFound());
         api.MapPost($"/{kind}/many", async (HttpRequest r) => Json((await Body<List<string>>(r)).Select(Find).OfType<T>().ToList()));
-        api.MapPost($"/{kind}/{{{{id}}}}", async (HttpRequest r) => Find(await Body<string>(r)) is { } item ? Json(item) : Results.NotFound());
     }
 
     private static bool Matches(string? searchString, params string?[] values) =>

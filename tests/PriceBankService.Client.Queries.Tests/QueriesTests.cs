@@ -45,6 +45,8 @@ public class QueriesTests(NordicStandIn standIn)
         var hit = Assert.Single((await resources.SearchResources(null, "1001", "48x198")).Documents);
         Assert.Equal(["1001", "1002"], hit.Identifiers.Select(i => i.Value));
         Assert.Equal(2, (await resources.SearchResources("48x198")).Count);
+        Assert.Equal(2, (await resources.SearchResources("48x198", resourceTypeId: Guid.Parse("7e000000-0000-0000-0000-000000000001"))).Count);
+        Assert.Equal(0, (await resources.SearchResources("48x198", resourceTypeId: Guid.NewGuid())).Count);
         Assert.Equal(42.5m, (await resources.GetResource(Guid.Parse(Resource))).SuggestedPrice);
         Assert.Equal(2, (await resources.GetResources(["d0000000-0000-0000-0000-000000000002", Resource])).Count);
         Assert.Single(await resources.GetResources([Guid.Parse(Resource)]));

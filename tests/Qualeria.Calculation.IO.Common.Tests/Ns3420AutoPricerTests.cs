@@ -79,6 +79,11 @@ public class Ns3420AutoPricerTests
         var none = new PriceList(Candidate("XY9.999"));
         Assert.Empty(await Price(none, Calculation(Post("XY1.23"), Post("XY1.2"))));
         Assert.Equal(["XY1.23", "XY1.2"], none.Searched);
+
+        // Entries that fit none of one post's names still price the next post with that code, and longer codes.
+        var shared = new PriceList(Candidate("GH4.441", "Gulv"), Candidate("GH4.442", "Vegg"));
+        Assert.Equal([("GH4.444", "Vegg", AutoPricingMatchKind.NearestCodeByName), ("GH4.4444", "Gulv", AutoPricingMatchKind.NearestCodeByName)],
+            await Price(shared, Calculation(Post("GH4.444", "Dør"), Post("GH4.444", "Vegg"), Post("GH4.4444", "Gulv"))));
     }
 
     [Fact]

@@ -146,11 +146,18 @@ public class NS3420MsgPackClientTests
         Assert.True(client.Initialize());
 
         Assert.Null(client.GetCommonBook());
+        var orientation = client.GetOrientationBook();
 
         NS3420Version saved = null!;
         client.SetCurrentVersion(new NS3420Version { Version = 2025, Name = "2025" }, v => saved = v);
         Assert.Equal(("2025", 2025, false), (saved.Name, client.CurrentVersion, client.IsValid));
         Assert.False(client.Initialize());
+
+        // The new revision's books are read, not the ones fetched before.
+        Ns3420Edition.Write(root, "2025");
+        Assert.True(client.Initialize());
+        Assert.NotSame(orientation, client.GetOrientationBook());
+        Assert.True(client.Sources["0"].IsInitialized);
     }
 
     /// <summary>Serves files below a folder, as a catalog server's static files.</summary>

@@ -63,6 +63,7 @@ public class Ns3420SelectionTests
     {
         Assert.Equal((true, "F", null), ((await Parse("F")).Resolved, (await Parse("F")).BookId, (await Parse("FZA")).HeadingId));
         Assert.Equal((true, "BE", "1", "1"), ((await Parse("BE11")).Resolved, (await Parse("BE11")).BookId, (await Parse("BE11")).HeadingId, (await Parse("BE11")).DetailId));
+        Assert.Empty((await Parse("BE11")).Errors);
         Assert.Equal((true, "B1.2", null), ((await Parse("FB1.2")).Resolved, (await Parse("FB1.2")).HeadingId, (await Parse("FB1.2")).DetailId));
 
         var full = await Parse("FB1.2123");

@@ -113,10 +113,10 @@ public class OnlinePriceBankTests(StandIn standIn) : IClassFixture<StandIn>
     [Fact]
     public void CheckListRepository_SearchesAndReadsElementCheckList()
     {
-        var checkLists = new OnlinePriceBankCheckListRepository { ConnectionInfo = standIn.Url, Credentials = "secret" };
+        var checkLists = new OnlinePriceBankCheckListRepository { ConnectionInfo = standIn.Url, Credentials = "wrong" };
 
-        Assert.Equal("Kontroller takrenner", Assert.Single(checkLists.SearchCheckLists(null, "kontroller", "Tak").SearchResult).CheckListItemName);
-        Assert.Equal("Bindingsverk yttervegg", Assert.Single(checkLists.GetElementCheckList(null, Element).CheckListItems).PostName);
+        Assert.Equal("Kontroller takrenner", Assert.Single(checkLists.SearchCheckLists("secret", "kontroller", "Tak").SearchResult).CheckListItemName);
+        Assert.Equal("Bindingsverk yttervegg", Assert.Single(checkLists.GetElementCheckList("secret", Element).CheckListItems).PostName);
     }
 
     [Fact]
@@ -154,6 +154,14 @@ public class OnlinePriceBankTests(StandIn standIn) : IClassFixture<StandIn>
         var refused = Assert.Throws<HttpRequestException>(() => Repository("wrong").GetChapters());
         Assert.Equal(HttpStatusCode.Unauthorized, refused.StatusCode);
         Assert.Throws<HttpRequestException>(() => new OnlinePriceBankMroRepository { ConnectionInfo = standIn.Url, Credentials = "wrong" }.GetStandards());
+        Assert.Equal(HttpStatusCode.Unauthorized, Assert.Throws<HttpRequestException>(() => Repository("wrong").GetResources([Resource1])).StatusCode);
+
+        // A failure is not reported again after a later request on the same query object succeeds.
+        var query = new ResourceQueries(standIn.Url);
+        query.GetResource("secret", Guid.NewGuid());
+        Assert.NotNull(query.LastException);
+        query.GetResource("secret", Resource1);
+        Assert.Null(query.LastException);
     }
 
     [Fact]

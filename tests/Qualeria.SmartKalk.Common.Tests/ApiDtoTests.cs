@@ -29,9 +29,10 @@ public class ApiDtoTests
     [Fact]
     public void Helpers_SettingsFactoriesFoldersOrderingChangesAndComparison()
     {
-        var details = new LiteCalculationDetails { TimeTariffFactorTimber = 9 };
-        details.SetSettings(new CalculationSettings { Salary = 650, ProfitFastener = 12, VAT = 25, UseNewTimeTariff = true, ElectroTariffData = "el" });
-        Assert.Equal((650d, 12d, 25d, true, "el", null), (details.DefaultSalary, details.DefaultProfitFasteningMaterials, details.DefaultVAT, details.UseNewTimeTariff, details.ElectroTariffData, details.TimeTariffFactorTimber));
+        var details = new LiteCalculationDetails { TimeTariffFactorTimber = 9, TimeTariffFactorMasonry = 9 };
+        details.SetSettings(new CalculationSettings { Salary = 650, ProfitFastener = 12, VAT = 25, UseNewTimeTariff = true, ElectroTariffData = "el", TimeTariffFactorMasonry = 1.5 });
+        Assert.Equal((650d, 12d, 25d, true, "el", null, 1.5), (details.DefaultSalary, details.DefaultProfitFasteningMaterials, details.DefaultVAT, details.UseNewTimeTariff, details.ElectroTariffData, details.TimeTariffFactorTimber, details.TimeTariffFactorMasonry));
+        Assert.Equal(12.5, new LiteEdge { Quantity = 10, QuantityAmendment = 2, QuantityDelta = 0.5 }.QuantitySum);
 
         var id = Guid.NewGuid();
         Assert.Equal((true, id, "Kopi"), (CopyCalculationResponse.Successful(id, "Kopi").Success, CopyCalculationResponse.Successful(id, "Kopi").CalculationId, CopyCalculationResponse.Successful(id, "Kopi").Name));
@@ -54,7 +55,10 @@ public class ApiDtoTests
         paging.SetOrderByIfEmpty<LiteFolder>(f => f.Name);
         paging.SetOrderByIfEmpty<LiteFolder>(f => f.FileName);
         Assert.Equal("Name", paging.OrderBy);
-        Assert.Throws<ArgumentException>(() => new PartialListInfo().SetOrderByIfEmpty<LiteFolder>(f => f.Id));
+        var byId = new PartialListInfo();
+        byId.SetOrderByIfEmpty<LiteFolder>(f => f.Id);
+        Assert.Equal("Id", byId.OrderBy);
+        Assert.Throws<ArgumentException>(() => new PartialListInfo().SetOrderByIfEmpty<LiteFolder>(f => f.ToString()));
 
         var change = new AddPostAndResourceChange(new NewCalculationItem { Name = "Gips", Number = "4711", Unit = "m2", Price = 80, Quantity = 12, Markup = 15 }, "3000");
         Assert.Equal(("Gips", "4711", 80d, 12d, 15d, ResourceKind.Material, "3000"), (change.Name, change.ArticleNumber, change.Rate, change.Quantity, change.Markup, change.ResourceKind, change.Account));

@@ -21,7 +21,8 @@ public static class Ns3420Edition
 
     /// <summary>
     /// Writes the edition and returns its root folder; withCommonBooks adds books "0" and "1", withBookE
-    /// books "B" (no headings) and "BE" (heading "1", detail "1" without columns).
+    /// books "B" (no headings) and "BE" (heading "1", detail "A" with one column and no options, then detail "1"
+    /// without columns).
     /// </summary>
     public static string Write(string root, string revision, bool withCommonBooks = true, bool withBookE = false)
     {
@@ -43,7 +44,8 @@ public static class Ns3420Edition
             {
                 BookId = "BE", Guid = Guid.NewGuid().ToString(), BookName = "Installasjoner", SectionEntries = [], Matrices = [],
                 Children = [new Heading { Id = "1", BookId = "BE", Text = "Rør", Children = [] }],
-                DetailHeadings = [new DetailHeading { Id = "1", BookId = "BE", HeadingId = "1", Text = "Rørføring", Columns = [], KeyWords = [] }],
+                DetailHeadings = [new DetailHeading { Id = "A", BookId = "BE", HeadingId = "1", Text = "Kum", Columns = [new MatrixColumn()], KeyWords = [] },
+                    new DetailHeading { Id = "1", BookId = "BE", HeadingId = "1", Text = "Rørføring", Columns = [], KeyWords = [] }],
             });
         }
         var options = MessagePackSerializerOptions.Standard.WithResolver(ContractlessStandardResolver.Instance);

@@ -133,7 +133,6 @@ public sealed class Ns3420AutoPricer
             {
                 return decision;
             }
-            noMatch.Add(nsCode);
             return default;
         }
         noMatch.Add(nsCode);

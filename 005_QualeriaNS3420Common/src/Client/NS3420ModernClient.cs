@@ -98,7 +98,7 @@ namespace Qualeria.NS3420.Common.Client
         {
             Uri uri = new($"{this.Revision}/Appendices.xml", UriKind.Relative);
 
-            var appendixStream = _httpClient
+            using var appendixStream = _httpClient
                 .GetStreamAsync(uri)
                 .GetAwaiter()
                 .GetResult();
@@ -321,14 +321,15 @@ namespace Qualeria.NS3420.Common.Client
             if (!string.IsNullOrEmpty(keyword.ExplanationSectionId))
             {
                 // An id in the form "documentGuid/sectionGuid" points to a section in another
-                // book, found by that book's Guid. A Guid that matches no book leaves file null,
-                // and the next line throws.
+                // book, found by that book's Guid. A Guid that matches no book gives no sections.
                 if (keyword.ExplanationSectionId.Contains("/"))
                 {
                     var docid = keyword.ExplanationSectionId.Substring(0, keyword.ExplanationSectionId.IndexOf("/"));
                     var refId = keyword.ExplanationSectionId.Substring(keyword.ExplanationSectionId.IndexOf("/") + 1);
 
                     var file = this.Sources.Values.FirstOrDefault(i => i.Guid == docid);
+                    if (file is null)
+                        return Enumerable.Empty<Section>();
                     if (!file.IsInitialized)
                         this.ReadOneFile(file.Path);
                     explanations = file.CompleteManual.Where(i => i.Guid == refId);
@@ -478,6 +479,8 @@ namespace Qualeria.NS3420.Common.Client
 
                 this._cachedAppendixList = null;
                 this._cachedBooks = null;
+                this._commonBook = null;
+                this._orientationBook = null;
 
                 // Without forceUpdate, existing entries are kept, and duplicate book ids keep the
                 // first entry.

@@ -133,9 +133,8 @@ namespace Qualeria.NS3420.Common.Dtos {
             {
                 return Guid.GetHashCode();
             }
-            // Both SectionId and SectionNumber go into the hash, although Equals uses only one of
-            // them.
-            return $"{ BookId }_{ HeadingId }_{ Id }_{ DetailId }_{ SectionId }_{ SectionNumber }_{ ColumnNumber }_{ MatrixName }".GetHashCode();
+            // SectionId goes into the hash when present, otherwise SectionNumber, as in Equals.
+            return $"{ BookId }_{ HeadingId }_{ Id }_{ DetailId }_{ SectionId ?? SectionNumber.ToString() }_{ ColumnNumber }_{ MatrixName }".GetHashCode();
         }
     }
 }

@@ -102,6 +102,7 @@ namespace Qualeria.SmartKalk.Common.Dtos
             TimeTariffAdditionTransportLargeMaterials = calculationSettings.TimeTariffAdditionTransportLargeMaterials;
             TimeTariffAdditionNonTariffWork = calculationSettings.TimeTariffAdditionNonTariffWork;
             TimeTariffFactorTimber = calculationSettings.TimeTariffFactorTimber;
+            TimeTariffFactorMasonry = calculationSettings.TimeTariffFactorMasonry;
 
             // The tariff Data fields are copied as raw strings and are not parsed or checked here.
             UsePlumberTariff = calculationSettings.UsePlumberTariff;

@@ -11,7 +11,7 @@ namespace Qualeria.SmartKalk.Common.Dtos
     public class LiteEdge
     {
         public Guid ID { get; set; }
-        public string SourceID { get; }
+        public string SourceID => Source?.ID.ToString();
         /// <summary>
         /// TargetID and the forwarding Target properties read and write straight through Target, so
         /// touching any of them while Target is null throws NullReferenceException. Setting one
@@ -56,7 +56,7 @@ namespace Qualeria.SmartKalk.Common.Dtos
         public double? QuantityTariff { get; set; }
         public double? QuantityAmendment { get; set; }
         public double? QuantityDelta { get; set; }
-        public double QuantitySum { get; }
+        public double QuantitySum => Quantity + (QuantityHbs ?? 0) + (QuantityTariff ?? 0) + (QuantityAmendment ?? 0) + (QuantityDelta ?? 0);
         public string QuantityString { get; set; }
         public double FullCost { get; set; }
         public double UnitFullCost { get; set; }

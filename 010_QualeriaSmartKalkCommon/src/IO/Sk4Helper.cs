@@ -86,7 +86,7 @@ public class Sk4Helper
 
                     calc = serializer.Deserialize<FastCalculation>(reader);
 
-                    if (calc != null)
+                    if (calc?.Root?.OutEdges != null)
                     {
                         calc.AllEdges = GetAllEdges(calc.CalculationSettings, calc.Root.OutEdges).Select(e => (FastEdge)e);
                         if (calc.Root.CalculationSettings == null)

@@ -39,12 +39,13 @@ public class PartialListInfo
 
     /// <summary>
     /// Accepts only a direct member access such as x =&gt; x.Name and throws for any other
-    /// expression. A value-type property boxed to object arrives as a Convert expression, so it is
-    /// rejected here.
+    /// expression. A value-type property boxed to object arrives as a Convert expression, which is
+    /// unwrapped first.
     /// </summary>
     private static string GetPropertyName<TEntity, TProp>(Expression<Func<TEntity, TProp>> expression)
     {
-        if (expression.Body is not MemberExpression memberExpression)
+        var body = expression.Body is UnaryExpression { NodeType: ExpressionType.Convert } convert ? convert.Operand : expression.Body;
+        if (body is not MemberExpression memberExpression)
             throw new ArgumentException("Expression is not a member expression.");
 
         return memberExpression.Member.Name;

@@ -24,6 +24,7 @@ namespace Qualeria.Calculation.Common.Dtos
         public double TimeTariffAdditionTransportLargeMaterials { get; set; }
         public double TimeTariffAdditionNonTariffWork { get; set; }
         public double? TimeTariffFactorTimber { get; set; }
+        public double? TimeTariffFactorMasonry { get; set; }
         public bool? UsePlumberTariff { get; set; }
         public double? PlumberTariffPercent { get; set; }
         public string PlumberTariffData { get; set; }

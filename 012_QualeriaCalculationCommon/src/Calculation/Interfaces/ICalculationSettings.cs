@@ -25,6 +25,7 @@ namespace Qualeria.Calculation.Common.Interfaces
         double TimeTariffAdditionTransportLargeMaterials { get; }
         double TimeTariffAdditionNonTariffWork { get; }
         double? TimeTariffFactorTimber { get; }
+        double? TimeTariffFactorMasonry { get; }
         bool? UsePlumberTariff { get; }
         double? PlumberTariffPercent { get; }
         string PlumberTariffData { get; }
