@@ -375,9 +375,7 @@ namespace Qualeria.NS3420.Common.Client
 
         public IDictionary<Keyword, List<KeywordSelection>> GetKeywordSelections(IEnumerable<Keyword> keywords)
         {
-            var result = KeywordHelper.GetKeywordSelections(keywords);
-
-            return result;
+            return KeywordHelper.GetKeywordSelections(keywords);
         }
 
         public IEnumerable<LiteratureEntry> GetLiterature(string bookId)
@@ -441,8 +439,7 @@ namespace Qualeria.NS3420.Common.Client
                         var newColumn = mc.Clone() as MatrixColumn;
                         if (newColumn.Comments is null)
                             newColumn.Comments = matrixSource.Comments;
-                        var key = newColumn;
-                        key.Guid = $"{mc.Guid ?? Guid.NewGuid().ToString("D")}-{columnCounter}";
+                        newColumn.Guid = $"{mc.Guid ?? Guid.NewGuid().ToString("D")}-{columnCounter}";
                         newColumn.ColumnNumber = columnCounter;
                         matrixSelections.Add(newColumn, matrixSource.Selections);
                     }

@@ -21,15 +21,13 @@ namespace Qualeria.NS3420.Common.Client {
         /// twice.
         /// </summary>
         protected override BookSource GetOneFile(FileStream stream, string bookId) {
-            BookSource old;
-            Sources.TryGetValue(bookId, out old);
+            Sources.TryGetValue(bookId, out BookSource old);
             if (old != null && old.IsInitialized) {
                 return old;
             }
-            BookSource source;
             // The contractless resolver maps members by name, so the DTOs need no attributes.
             // Renaming a property breaks existing files.
-            source = MessagePackSerializer.Deserialize<BookSource>(stream, MessagePackSerializerOptions.Standard.WithResolver(ContractlessStandardResolver.Instance));
+            BookSource source = MessagePackSerializer.Deserialize<BookSource>(stream, MessagePackSerializerOptions.Standard.WithResolver(ContractlessStandardResolver.Instance));
             if (!Sources.ContainsKey(source.BookId)) {
                 Sources.Add(source.BookId, source);
             }
