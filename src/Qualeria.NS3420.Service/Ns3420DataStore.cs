@@ -17,7 +17,7 @@ namespace Qualeria.NS3420.Service
     /// Keeps revisions under DataPath, one subdirectory per revision name, and downloads any
     /// missing revision from the named HTTP client.
     /// </summary>
-    public sealed class Ns3420DataStore : Qualeria.NS3420.Service.Interfaces.INs3420DataStore
+    public sealed class Ns3420DataStore : INs3420DataStore
     {
         public const string HttpClientName = "Ns3420";
 

@@ -88,14 +88,14 @@ public sealed class Ns3420SelectionParser : INs3420SelectionParser
             return NotFound(Ns3420SelectionError.InvalidCode, code);
         }
 
-        string bookId2 = book.Value.bookId;
-        BookSource source2 = book.Value.source;
+        string bookId = book.Value.bookId;
+        BookSource source = book.Value.source;
 
-        // A "\u2026ZA" marker code resolves to the bare book.
-        if (code == bookId2 || code == bookId2 + BookOnlySuffix)
+        // A "…ZA" marker code resolves to the bare book.
+        if (code == bookId || code == bookId + BookOnlySuffix)
         {
             return new Ns3420ParsedStateDto(
-                true, bookId2, null, null,
+                true, bookId, null, null,
                 Array.Empty<Ns3420ColumnSelectionDto>(),
                 Array.Empty<Ns3420KeywordAnswerDto>(),
                 false,
@@ -103,19 +103,19 @@ public sealed class Ns3420SelectionParser : INs3420SelectionParser
                 Array.Empty<Ns3420ValidationErrorDto>());
         }
 
-        Heading? heading = FindMatchingHeading(source2, code, bookId2);
+        Heading? heading = FindMatchingHeading(source, code, bookId);
         if (heading is null)
         {
             return NotFound(Ns3420SelectionError.HeadingNotFound, code);
         }
 
-        string bookAndHeading = bookId2 + heading.Id;
+        string bookAndHeading = bookId + heading.Id;
         // The code is fully consumed by book plus heading.
         if (string.IsNullOrEmpty(code.Replace(bookAndHeading, string.Empty)))
         {
             // Nothing beyond the heading: the editor shows the heading alone.
             return new Ns3420ParsedStateDto(
-                true, bookId2, heading.Id, null,
+                true, bookId, heading.Id, null,
                 Array.Empty<Ns3420ColumnSelectionDto>(),
                 Array.Empty<Ns3420KeywordAnswerDto>(),
                 false,
@@ -123,14 +123,14 @@ public sealed class Ns3420SelectionParser : INs3420SelectionParser
                 Array.Empty<Ns3420ValidationErrorDto>());
         }
 
-        List<DetailHeading> detailHeadings = source2.DetailHeadings.Where(dh => dh.HeadingId == heading.Id).ToList();
+        List<DetailHeading> detailHeadings = source.DetailHeadings.Where(dh => dh.HeadingId == heading.Id).ToList();
         var errors = new List<Ns3420ValidationErrorDto>();
 
         if (detailHeadings.Count == 0)
         {
             var noMatch = new List<Ns3420ValidationErrorDto> { new(Ns3420SelectionError.DetailNotFound, code) };
             return new Ns3420ParsedStateDto(
-                false, bookId2, heading.Id, null,
+                false, bookId, heading.Id, null,
                 Array.Empty<Ns3420ColumnSelectionDto>(),
                 Array.Empty<Ns3420KeywordAnswerDto>(),
                 false,
@@ -149,7 +149,7 @@ public sealed class Ns3420SelectionParser : INs3420SelectionParser
         {
             int rejectedErrors = errors.Count;
             (bool final, bool incomplete, IReadOnlyList<Ns3420ColumnSelectionDto> columns) =
-                TryMatchDetail(client, bookId2, bookAndHeading, code, dh, errors);
+                TryMatchDetail(client, bookId, bookAndHeading, code, dh, errors);
             if (final)
             {
                 // The errors of the details tried before belong to them, not to the match.
@@ -176,7 +176,7 @@ public sealed class Ns3420SelectionParser : INs3420SelectionParser
             }
 
             return new Ns3420ParsedStateDto(
-                false, bookId2, heading.Id, backup?.Id, backupColumns,
+                false, bookId, heading.Id, backup?.Id, backupColumns,
                 Array.Empty<Ns3420KeywordAnswerDto>(),
                 false,
                 Array.Empty<Ns3420DemandDto>(),
@@ -192,7 +192,7 @@ public sealed class Ns3420SelectionParser : INs3420SelectionParser
         // here.
         if (selection is not null)
         {
-            matchColumns = BuildColumnsFromSelection(client, bookId2, match, selection.MatrixSelections, errors);
+            matchColumns = BuildColumnsFromSelection(client, bookId, match, selection.MatrixSelections, errors);
             keywordAnswers = BuildKeywordAnswers(match, selection);
             hasDemands = selection.OtherDemands.Count > 0;
             demands = selection.OtherDemands
@@ -200,7 +200,7 @@ public sealed class Ns3420SelectionParser : INs3420SelectionParser
         }
 
         return new Ns3420ParsedStateDto(
-            true, bookId2, heading.Id, match.Id, matchColumns, keywordAnswers, hasDemands, demands, errors);
+            true, bookId, heading.Id, match.Id, matchColumns, keywordAnswers, hasDemands, demands, errors);
     }
 
     /// <summary>
