@@ -94,19 +94,19 @@ namespace Qualeria.PriceBank
 		/// <summary>
 		/// When _fakeGroups is set, the id is treated as a single element and wrapped in a
 		/// one-alternative group with no matrix. That lets callers use group-shaped results against
-		/// a service that only returns elements. If the element lookup returns null, r stays null
+		/// a service that only returns elements. If the element lookup returns null, group stays null
 		/// and null is returned.
 		/// </summary>
 		public ElementGroupWithAlternativesAndChildren GetElementGroupWithAlternativesAndChildren(Guid id)
 		{
 			var client = new ElementQueries(_clientId, _secret, _endpoint);
-			PriceBankService.Models.ElementGroup r = null;
+			PriceBankService.Models.ElementGroup group = null;
 			if (_fakeGroups)
 			{
 				var element = Run(() => client.GetElement(id));
 				if (element != null)
 				{
-					r = new PriceBankService.Models.ElementGroup()
+					group = new PriceBankService.Models.ElementGroup()
 					{
 						Alternatives = new List<PriceBankService.Models.Element>() { element },
 						Classifications = element.Classifications?.ToList() ?? new List<ClassificationConnection>(),
@@ -127,9 +127,9 @@ namespace Qualeria.PriceBank
 			}
 			else
 			{
-				r = Run(() => client.GetElementGroup(id));
+				group = Run(() => client.GetElementGroup(id));
 			}
-			return r == null ? null : ConvertElementGroup(r);
+			return group == null ? null : ConvertElementGroup(group);
 		}
 
 		public Sketch GetElementSketch(Guid id)
@@ -219,8 +219,7 @@ namespace Qualeria.PriceBank
 		{
 			var client = new ElementQueries(_clientId, _secret, _endpoint);
 			var result = Run(() => client.GetElement(id));
-			var x = result.Posts.Select(i => ConvertElementPost(i)).ToList();
-			return x;
+			return result.Posts.Select(i => ConvertElementPost(i)).ToList();
 		}
 
 		public List<PostWithResouces> GetPostsWithResources(List<Guid> postIds)
@@ -474,8 +473,7 @@ namespace Qualeria.PriceBank
 		/// </summary>
 		T Run<T>(Func<Task<T>> task)
 		{
-			var x = System.Threading.Tasks.Task.Run(task).GetAwaiter().GetResult();
-			return x;
+			return System.Threading.Tasks.Task.Run(task).GetAwaiter().GetResult();
 		}
 
 		BuildingShort ConvertBuildingSearch(BuildingSearch x)
@@ -512,7 +510,7 @@ namespace Qualeria.PriceBank
 			// When no building-part classification is present, BuildingPart is null. It has no Id
 			// because the classification supplies only text and code.
 			var bp = eg.Classifications.FirstOrDefault(i => i.Type == Config.BuildingPartType);
-			var r = new ElementGroupWithAlternativesAndChildren()
+			return new ElementGroupWithAlternativesAndChildren()
 			{
 				BuildingPart = bp == null ? null : new Contracts.BuildingPart() { Name = bp.Text, Code = bp.Code },
 				Dimension = eg.Dimension,
@@ -529,7 +527,6 @@ namespace Qualeria.PriceBank
 				Id = Guid.Parse(eg.InternalId ?? eg.Id),
 				Matrix = ConvertMatrix(eg.Matrix),
 			};
-			return r;
 		}
 
 		/// <summary>
@@ -639,11 +636,10 @@ namespace Qualeria.PriceBank
 		/// </summary>
 		Contracts.PostResource ConvertPostResource(PriceBankService.Models.PostResource i)
 		{
-			var t = i.TariffUsage;
 			return new Contracts.PostResource()
 			{
 				Amount = Convert.ToDouble(i.Usage),
-				AmountTariff = t == null ? null : (double?)Convert.ToDouble(t.Value),
+				AmountTariff = (double?)i.TariffUsage,
 				UnitPrice = i.Resource.SuggestedPrice,
 				Price = i.Resource.SuggestedPrice * i.Usage,
 				Resource = ConvertResource(i.Resource)
@@ -669,26 +665,24 @@ namespace Qualeria.PriceBank
 
 		private Contracts.Building ConvertBuilding(PriceBankService.Models.Building b)
 		{
-
-			var profile = new Contracts.Building()
+			return new Contracts.Building()
 			{
 				Accounts = b.Accounts.Select(x => ConvertBuildingAccount(x)).ToList(),
-				BuiltUpArea = b.BuiltUpArea == null ? (double?)null : b.BuiltUpArea,
+				BuiltUpArea = b.BuiltUpArea,
 				Elements = b.Elements.Select(x => ConvertBuildingElement(x)).ToList(),
 				GenericTerms = b.Terms,
 				GenericTermsFDV = b.TermsFDV,
 				GrossArea = Convert.ToDouble(b.GrossArea),
 				GrossVolume = Convert.ToDouble(b.GrossVolume),
 				Id = Guid.Parse(b.Id),
-				InDoorWallArea = b.InDoorWallArea == null ? (double?)null : b.InDoorWallArea,
+				InDoorWallArea = b.InDoorWallArea,
 				Name = b.Name,
-				NumberOfFloors = b.FloorCount == null ? (double?)null : b.FloorCount,
-				NumberOfParkingSpaces = b.ParkingSpacesCount == null ? (double?)null : b.ParkingSpacesCount,
-				OutsideWallArea = b.OutsideWallArea == null ? (double?)null : b.OutsideWallArea,
+				NumberOfFloors = b.FloorCount,
+				NumberOfParkingSpaces = b.ParkingSpacesCount,
+				OutsideWallArea = b.OutsideWallArea,
 
 				Posts = b.Posts.Select(x => ConvertBuildingPost(x)).ToList()
 			};
-			return profile;
 		}
 
 		Contracts.BuildingPost ConvertBuildingPost(PriceBankService.Models.BuildingPost x)
@@ -756,7 +750,7 @@ namespace Qualeria.PriceBank
 		/// Any building type outside the three cases listed, including null, maps to null, which
 		/// leaves the group search unfiltered by type.
 		/// </summary>
-		PriceBankService.Client.Queries.WorkTypeCode? ConvertBuildingType(Qualeria.PriceBank.Contracts.BuildingType? buildingType)
+		PriceBankService.Client.Queries.WorkTypeCode? ConvertBuildingType(BuildingType? buildingType)
 		{
 			switch (buildingType)
 			{
