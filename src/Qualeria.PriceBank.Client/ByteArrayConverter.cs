@@ -16,8 +16,7 @@ namespace Qualeria.PriceBank.Client
         {
             // Serializing as IEnumerable<byte> makes the output a number array such as [1,2,3]
             // instead of the base64 string that System.Text.Json writes for byte[] by default.
-            var cs = value.AsEnumerable();
-            JsonSerializer.Serialize(writer, cs);
+            JsonSerializer.Serialize(writer, value.AsEnumerable());
         }
 
         public override byte[] Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
@@ -27,8 +26,7 @@ namespace Qualeria.PriceBank.Client
                 case JsonTokenType.StartArray:
                     // This nested call has no options, so any custom converters are not used for
                     // the list, and numbers above 255 throw.
-                    var blist = JsonSerializer.Deserialize<List<byte>>(ref reader);
-                    return blist.ToArray();
+                    return JsonSerializer.Deserialize<List<byte>>(ref reader).ToArray();
                 case JsonTokenType.String:
                     // Throws if the string is not valid base64.
                     return reader.GetBytesFromBase64();

@@ -14,7 +14,7 @@ namespace Qualeria.PriceBank.Client
         public string Credentials { get; set; }
         public string Tenant { get; set; }
 
-        public OnlinePriceBankCheckListRepository() : base()
+        public OnlinePriceBankCheckListRepository()
         {
             // Milliseconds, passed unchanged to every query object this repository creates.
             Timeout = 10000;

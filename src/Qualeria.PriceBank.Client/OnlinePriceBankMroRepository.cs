@@ -15,7 +15,7 @@ namespace Qualeria.PriceBank.Client
         public string Credentials { get; set; }
         public string Tenant { get; set; }
 
-        public OnlinePriceBankMroRepository() : base()
+        public OnlinePriceBankMroRepository()
         {
             // Milliseconds; 10000 gives each remote call ten seconds unless the caller sets
             // another value.

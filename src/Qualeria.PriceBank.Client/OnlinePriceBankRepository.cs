@@ -404,7 +404,7 @@ namespace Qualeria.PriceBank.Client
         {
             var query = new ResourceQueries(ConnectionInfo, Tenant, Timeout);
 
-            var result = query.GetResourceEquvialentsByResourceId(Credentials, originId);
+            var result = query.GetResourceEquivalentsByResourceId(Credentials, originId);
 
             if (query.LastException != null)
                 throw query.LastException;
@@ -419,7 +419,7 @@ namespace Qualeria.PriceBank.Client
         {
             var query = new ResourceQueries(ConnectionInfo, Tenant, Timeout);
 
-            var result = query.GetResourceEquvialentsByNobb(Credentials, nobbNumber);
+            var result = query.GetResourceEquivalentsByNobb(Credentials, nobbNumber);
 
             if (query.LastException != null)
                 throw query.LastException;

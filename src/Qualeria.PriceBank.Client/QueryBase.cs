@@ -1,4 +1,3 @@
-using Qualeria.PriceBank.Client;
 using RestSharp;
 using RestSharp.Authenticators;
 using RestSharp.Serializers;

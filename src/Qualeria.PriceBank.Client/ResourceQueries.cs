@@ -45,9 +45,7 @@ namespace Qualeria.PriceBank.Client
 
         public Resource GetResource(string cred, Guid id)
         {
-            // The doubled braces leave a literal {id} placeholder in the path, which AddUrlSegment
-            // fills in.
-            var request = new RestSharp.RestRequest($"Resources/{{id}}");
+            var request = new RestSharp.RestRequest("Resources/{id}");
             request.AddUrlSegment("id", id.ToString());
             return Execute<Resource>(request, cred);
         }
@@ -109,16 +107,16 @@ namespace Qualeria.PriceBank.Client
             return Execute<List<ResourceGroup>>(request, cred);
         }
 
-        public List<Resource> GetResourceEquvialentsByResourceId(string cred, Guid id)
+        public List<Resource> GetResourceEquivalentsByResourceId(string cred, Guid id)
         {
-            var request = new RestSharp.RestRequest($"EquivalentResourcesFromResouce/{{resourceId}}");
+            var request = new RestSharp.RestRequest("EquivalentResourcesFromResouce/{resourceId}");
             request.AddUrlSegment("resourceId", id.ToString());
             return Execute<List<Resource>>(request, cred);
         }
 
-        public List<Resource> GetResourceEquvialentsByNobb(string cred, string nobb)
+        public List<Resource> GetResourceEquivalentsByNobb(string cred, string nobb)
         {
-            var request = new RestSharp.RestRequest($"EquivalentResourcesFromNobb/{{nobb}}");
+            var request = new RestSharp.RestRequest("EquivalentResourcesFromNobb/{nobb}");
             request.AddUrlSegment("nobb", nobb);
             return Execute<List<Resource>>(request, cred);
         }
