@@ -495,21 +495,21 @@ namespace Qualeria.PriceBank.Client
             {
                 // An invalid GUID is dropped quietly instead of throwing, so the search runs
                 // without that filter.
-                if (searchParameters.TryGetValue("BuildingPartId", out var buildingPartString) && Guid.TryParse(buildingPartString, out var buildingPartGuid))
+                if (searchParameters.TryGetValue(ElementGroupSearchParameters.BuildingPartId, out var buildingPartString) && Guid.TryParse(buildingPartString, out var buildingPartGuid))
                     buildingPart = buildingPartGuid;
 
                 // Enum.TryParse is case-sensitive here and also accepts numeric strings, including
                 // numbers that match no defined BuildingType member.
-                if (searchParameters.TryGetValue("BuildingType", out var buildingTypeString) && Enum.TryParse<BuildingType>(buildingTypeString, out var buildingTypeEnum))
+                if (searchParameters.TryGetValue(ElementGroupSearchParameters.BuildingType, out var buildingTypeString) && Enum.TryParse<BuildingType>(buildingTypeString, out var buildingTypeEnum))
                     buildingType = buildingTypeEnum;
 
                 // String values are passed as given, and TryGetValue sets them to null when the
                 // key is missing.
-                searchParameters.TryGetValue("NS8360Code", out ns8360Code);
-                searchParameters.TryGetValue("FireClass", out fireclass);
-                searchParameters.TryGetValue("KeyWord", out keyWord);
-                searchParameters.TryGetValue("SoundReduction", out soundreduction);
-                searchParameters.TryGetValue("UValue", out uvalue);
+                searchParameters.TryGetValue(ElementGroupSearchParameters.NS8360Code, out ns8360Code);
+                searchParameters.TryGetValue(ElementGroupSearchParameters.FireClass, out fireclass);
+                searchParameters.TryGetValue(ElementGroupSearchParameters.KeyWord, out keyWord);
+                searchParameters.TryGetValue(ElementGroupSearchParameters.SoundReduction, out soundreduction);
+                searchParameters.TryGetValue(ElementGroupSearchParameters.UValue, out uvalue);
             }
 
             // Goes through the typed overload, so the same U-value comma handling and error checks
@@ -532,18 +532,18 @@ namespace Qualeria.PriceBank.Client
 
             if (searchParameters != null && searchParameters.Any())
             {
-                if (searchParameters.TryGetValue("BuildingType", out var buildingTypeString) && Enum.TryParse<BuildingType>(buildingTypeString, out var buildingTypeEnum))
+                if (searchParameters.TryGetValue(PostSearchParameters.BuildingType, out var buildingTypeString) && Enum.TryParse<BuildingType>(buildingTypeString, out var buildingTypeEnum))
                     buildingType = buildingTypeEnum;
 
-                if (searchParameters.TryGetValue("ChapterId", out var chapterString) && Guid.TryParse(chapterString, out var chapterGuid))
+                if (searchParameters.TryGetValue(PostSearchParameters.ChapterId, out var chapterString) && Guid.TryParse(chapterString, out var chapterGuid))
                     chapter = chapterGuid;
 
-                if (searchParameters.TryGetValue("MilestoneId", out var milestoneString) && Guid.TryParse(milestoneString, out var milestoneGuid))
+                if (searchParameters.TryGetValue(PostSearchParameters.MilestoneId, out var milestoneString) && Guid.TryParse(milestoneString, out var milestoneGuid))
                     milestone = milestoneGuid;
 
-                searchParameters.TryGetValue("NSCode", out nscode);
-                searchParameters.TryGetValue("Dimension", out dimension);
-                searchParameters.TryGetValue("KeyWord", out keyWord);
+                searchParameters.TryGetValue(PostSearchParameters.NSCode, out nscode);
+                searchParameters.TryGetValue(PostSearchParameters.Dimension, out dimension);
+                searchParameters.TryGetValue(PostSearchParameters.KeyWord, out keyWord);
             }
 
             return SearchPost(searchText, buildingType, chapter, milestone, nscode, dimension, keyWord, startIndex, amount);
@@ -564,14 +564,14 @@ namespace Qualeria.PriceBank.Client
 
             if (searchParameters != null && searchParameters.Any())
             {
-                if (searchParameters.TryGetValue("ResourceTypeId", out var resourceTypeIdString) && Guid.TryParse(resourceTypeIdString, out var resourceTypeIdGuid))
+                if (searchParameters.TryGetValue(ResourceSearchParameters.ResourceTypeId, out var resourceTypeIdString) && Guid.TryParse(resourceTypeIdString, out var resourceTypeIdGuid))
                     resourceTypeId = resourceTypeIdGuid;
 
-                searchParameters.TryGetValue("Nobb", out nobb);
-                searchParameters.TryGetValue("Nrf", out nrf);
-                searchParameters.TryGetValue("Efo", out efo);
-                searchParameters.TryGetValue("Dimension", out dimension);
-                searchParameters.TryGetValue("KeyWord", out keyWord);
+                searchParameters.TryGetValue(ResourceSearchParameters.Nobb, out nobb);
+                searchParameters.TryGetValue(ResourceSearchParameters.Nrf, out nrf);
+                searchParameters.TryGetValue(ResourceSearchParameters.Efo, out efo);
+                searchParameters.TryGetValue(ResourceSearchParameters.Dimension, out dimension);
+                searchParameters.TryGetValue(ResourceSearchParameters.KeyWord, out keyWord);
             }
 
             return SearchResource(searchText, nobb, nrf, efo, dimension, keyWord, resourceTypeId, startIndex, amount);
