@@ -31,12 +31,12 @@ public class CurrentUserContext(IHttpContextAccessor httpContextAccessor) : ICur
     /// <summary>
     /// Identity service authorization role indicating that the user is a Qualeria administrator.
     /// </summary>
-    public bool IsQualeriaAdministrator => IsInRole("Qualeria.Identity.Administrators");
+    public bool IsQualeriaAdministrator => IsInRole(CommonRoleNames.QualeriaIdentityAdministratorRoleName);
 
     /// <summary>
     /// Identity service authorization role indicating that the user is a company administrator.
     /// </summary>
-    public bool IsCompanyAdministrator => IsInRole("Administrators");
+    public bool IsCompanyAdministrator => IsInRole(CommonRoleNames.AdministratorRoleName);
 
     public bool IsAuthenticated => Identity != null;
 

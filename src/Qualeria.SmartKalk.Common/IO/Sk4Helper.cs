@@ -13,13 +13,13 @@ namespace Qualeria.SmartKalk.Common.IO;
 
 public class Sk4Helper
 {
-    public static (FastCalculation, Qualeria.Production.Common.Dtos.Production?, IEnumerable<Qualeria.Calculation.Common.Dtos.Order>) LoadSk5WithDocuments(string fileName, bool runRtfConversion, string tempPath, Guid dirId)
+    public static (FastCalculation, Qualeria.Production.Common.Dtos.Production?, IEnumerable<Order>) LoadSk5WithDocuments(string fileName, bool runRtfConversion, string tempPath, Guid dirId)
     {
         var sk5TempPath = string.IsNullOrEmpty(tempPath) ? GetSk5TempPath(Guid.NewGuid()) : GetSk5TempPath(tempPath, dirId);
         try
         {
             var (fc, prod, ord, files) = LoadSk5WithoutDocuments(sk5TempPath, fileName, runRtfConversion);
-            ReadDocumentBytesFromExctractedZip(fc, files);
+            ReadDocumentBytesFromExtractedZip(fc, files);
             return (fc, prod, ord);
         }
         finally
@@ -38,7 +38,7 @@ public class Sk4Helper
         }
     }
 
-    public static (FastCalculation, Qualeria.Production.Common.Dtos.Production?, IEnumerable<Qualeria.Calculation.Common.Dtos.Order>, string[] files) LoadSk5WithoutDocuments(string path, string fileName, bool runRtfConversion)
+    public static (FastCalculation, Qualeria.Production.Common.Dtos.Production?, IEnumerable<Order>, string[] files) LoadSk5WithoutDocuments(string path, string fileName, bool runRtfConversion)
     {
         var (fc, files) = LoadSk5Core(path, fileName, runRtfConversion);
         if ((fc?.Root?.OutEdges?.Count ?? 0) == 0)
@@ -49,7 +49,7 @@ public class Sk4Helper
         if (productionFile != null)
             prod = LoadProduction(productionFile);
 
-        List<Qualeria.Calculation.Common.Dtos.Order>? order = null;
+        List<Order>? order = null;
         var orderFile = files.FirstOrDefault(i => i.EndsWith("OrderData.json"));
         if (orderFile != null)
             order = LoadOrders(orderFile);
@@ -147,7 +147,7 @@ public class Sk4Helper
         return ret;
     }
 
-    private static void ReadDocumentBytesFromExctractedZip(FastCalculation calculation, string[] files)
+    private static void ReadDocumentBytesFromExtractedZip(FastCalculation calculation, string[] files)
     {
         foreach (var docsByItemId in calculation.AllDocuments)
         {

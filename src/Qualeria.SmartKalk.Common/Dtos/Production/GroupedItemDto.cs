@@ -39,23 +39,21 @@ public class GroupedItemDto
 		Edges = new ObservableCollection<ICalculationEdge>(edges);
 		// Collects target IDs down to two levels: group targets are expanded, element targets are
 		// replaced by their own out-edge targets, other targets are kept as they are.
-		ItemIds = new HashSet<Guid>(((IEnumerable<ICalculationEdge>)Edges).SelectMany((ICalculationEdge i) => (i.Target.IsGroup()) ? ((IEnumerable<Guid>)((IEnumerable<ICalculationEdge>)i.Target.OrderedOutEdges).SelectMany<ICalculationEdge, Guid>(delegate(ICalculationEdge x)
-		{
-			if (!x.Target.IsElement())
-			{
-				Guid[] obj = new Guid[1] { x.Target.ID };
-				return obj;
-			}
-			return ((IEnumerable<ICalculationEdge>)x.Target.OrderedOutEdges).Select((ICalculationEdge y) => y.Target.ID);
-		})) : ((!i.Target.IsElement()) ? ((IEnumerable<Guid>)new Guid[1] { i.Target.ID }) : ((IEnumerable<ICalculationEdge>)i.Target.OrderedOutEdges).Select((ICalculationEdge x) => x.Target.ID))));
+		ItemIds = new HashSet<Guid>(Edges.SelectMany(i => i.Target.IsGroup()
+			? i.Target.OrderedOutEdges.SelectMany(x => x.Target.IsElement()
+				? x.Target.OrderedOutEdges.Select(y => y.Target.ID)
+				: new[] { x.Target.ID })
+			: i.Target.IsElement()
+				? i.Target.OrderedOutEdges.Select(x => x.Target.ID)
+				: new[] { i.Target.ID }));
 		Items = new HashSet<ProductionItem>();
 		// IDs with no matching production item are skipped, so Items can hold fewer entries than
 		// ItemIds.
 		foreach (Guid id in ItemIds)
 		{
-			if (((IReadOnlyDictionary<Guid, ProductionItem>)production.Items).ContainsKey(id))
+			if (production.Items.ContainsKey(id))
 			{
-				Items.Add(((IReadOnlyDictionary<Guid, ProductionItem>)production.Items)[id]);
+				Items.Add(production.Items[id]);
 			}
 		}
 	}
@@ -104,8 +102,7 @@ public class GroupedItemDto
 		get
 		{
 			decimal? totalDb = TotalDB;
-			decimal num = default(decimal);
-			if (totalDb.GetValueOrDefault() < num)
+			if (totalDb.GetValueOrDefault() < 0m)
 			{
 				return totalDb.HasValue;
 			}
@@ -119,12 +116,12 @@ public class GroupedItemDto
 		{
 			// Custom children are excluded; if every child is custom, or there are none, the
 			// section's own edges are summed instead.
-			IEnumerable<GroupedItemDto> values = Children.Where((GroupedItemDto c) => !c.IsCustom);
+			IEnumerable<GroupedItemDto> values = Children.Where(c => !c.IsCustom);
 			if (values.Any())
 			{
-				return values.Sum((GroupedItemDto i) => i.TotalPlannedCostPriceAmount);
+				return values.Sum(i => i.TotalPlannedCostPriceAmount);
 			}
-			return Convert.ToDecimal(Edges.Sum(delegate (ICalculationEdge i)
+			return Convert.ToDecimal(Edges.Sum(i =>
 			{
 				// Change edges count only when the change is accepted or rejected-but-done; edges
 				// with no change link always count.
@@ -153,12 +150,12 @@ public class GroupedItemDto
 	{
 		get
 		{
-			IEnumerable<GroupedItemDto> values = Children.Where((GroupedItemDto c) => !c.IsCustom);
+			IEnumerable<GroupedItemDto> values = Children.Where(c => !c.IsCustom);
 			if (values.Any())
 			{
-				return values.Sum((GroupedItemDto i) => i.TotalPlannedSalesPriceAmount);
+				return values.Sum(i => i.TotalPlannedSalesPriceAmount);
 			}
-			return Convert.ToDecimal(Edges.Sum(delegate (ICalculationEdge i)
+			return Convert.ToDecimal(Edges.Sum(i =>
 			{
 				if (i.IsTargetChange())
 				{
@@ -185,11 +182,9 @@ public class GroupedItemDto
 			decimal? totalPlannedCostPriceAmount = TotalPlannedCostPriceAmount;
 			if (totalPlannedSalesPriceAmount.HasValue && totalPlannedCostPriceAmount.HasValue)
 			{
-				decimal? num = totalPlannedSalesPriceAmount;
-				decimal valueOrDefault = totalPlannedCostPriceAmount.GetValueOrDefault();
 				// Margin amount is sales minus cost, e.g. 120 000 - 90 000 = 30 000; null if
 				// either side is null.
-				return num.GetValueOrDefault() - valueOrDefault;
+				return totalPlannedSalesPriceAmount.Value - totalPlannedCostPriceAmount.Value;
 			}
 			return null;
 		}
@@ -201,8 +196,7 @@ public class GroupedItemDto
 		{
 			// A null result is not cached, so GetActualCost runs again on every read until it
 			// returns a value.
-			decimal? actualCost = _actualCost;
-			if (!actualCost.HasValue)
+			if (!_actualCost.HasValue)
 			{
 				_actualCost = GetActualCost();
 			}
@@ -214,14 +208,14 @@ public class GroupedItemDto
 	{
 		get
 		{
-			IEnumerable<ChangeItem> changes = GetChanges((ChangeItem i) => i.Status is ChangeStatus.Approved or ChangeStatus.Accepted or ChangeStatus.InvoicedToCustomer);
+			IEnumerable<ChangeItem> changes = GetChanges(i => i.Status is ChangeStatus.Approved or ChangeStatus.Accepted or ChangeStatus.InvoicedToCustomer);
 			// Progress sales are summed across items, then sales from approved, accepted or
 			// invoiced changes are added.
-			decimal num = Items.Sum((ProductionItem i) => i.ProgressItems.Sum((ProgressItem x) => x.SalesPrice));
-			decimal? num2 = changes?.Sum((ChangeItem i) => i.PlannedSalesPrice);
-			if (num2.HasValue)
+			decimal progressSales = Items.Sum(i => i.ProgressItems.Sum(x => x.SalesPrice));
+			decimal? changeSales = changes?.Sum(i => i.PlannedSalesPrice);
+			if (changeSales.HasValue)
 			{
-				return num + num2.GetValueOrDefault();
+				return progressSales + changeSales.Value;
 			}
 			return null;
 		}
@@ -231,14 +225,16 @@ public class GroupedItemDto
 	{
 		get
 		{
-			IEnumerable<ChangeItem> changes = GetChanges((ChangeItem i) => i.Status is ChangeStatus.Accepted or ChangeStatus.InvoicedToCustomer);
+			IEnumerable<ChangeItem> changes = GetChanges(i => i.Status is ChangeStatus.Accepted or ChangeStatus.InvoicedToCustomer);
 			// In invoiced compare mode the invoiced progress price is used instead of the produced
 			// sales price.
-			decimal num = ((!Production.IsInvoicedCompareMode) ? Items.Sum((ProductionItem i) => i.ProgressItems.Sum((ProgressItem x) => x.SalesPrice)) : Items.Sum((ProductionItem i) => i.ProgressItems.Sum((ProgressItem x) => x.InvoicedSalesPrice)));
-			decimal? num2 = changes?.Sum((ChangeItem i) => i.InvoicedAmount);
-			if (num2.HasValue)
+			decimal progressInvoiced = Production.IsInvoicedCompareMode
+				? Items.Sum(i => i.ProgressItems.Sum(x => x.InvoicedSalesPrice))
+				: Items.Sum(i => i.ProgressItems.Sum(x => x.SalesPrice));
+			decimal? changesInvoiced = changes?.Sum(i => i.InvoicedAmount);
+			if (changesInvoiced.HasValue)
 			{
-				return num + num2.GetValueOrDefault();
+				return progressInvoiced + changesInvoiced.Value;
 			}
 			return null;
 		}
@@ -254,9 +250,7 @@ public class GroupedItemDto
 			decimal? totalActualCostAmount = TotalActualCostAmount;
 			if (totalActualInvoicedAmount.HasValue && totalActualCostAmount.HasValue)
 			{
-				decimal? num = totalActualInvoicedAmount;
-				decimal valueOrDefault = totalActualCostAmount.GetValueOrDefault();
-				return num.GetValueOrDefault() - valueOrDefault;
+				return totalActualInvoicedAmount.Value - totalActualCostAmount.Value;
 			}
 			return null;
 		}
@@ -276,13 +270,13 @@ public class GroupedItemDto
 		{
 			case 1:
 				// Draft invoices are left out of actual cost.
-				result = Production.Invoices.Where((Invoice i) => i.InvoiceStatus != InvoiceStatus.Draft).SelectMany((Invoice i) => i.Lines).Where((InvoiceLine i) => i.Level1Number == Group.Number);
+				result = Production.Invoices.Where(i => i.InvoiceStatus != InvoiceStatus.Draft).SelectMany(i => i.Lines).Where(i => i.Level1Number == Group.Number);
 				break;
 			case 2:
-				result = Production.Invoices.Where((Invoice i) => i.InvoiceStatus != InvoiceStatus.Draft).SelectMany((Invoice i) => i.Lines).Where((InvoiceLine i) => i.Level1Number == Group.Parent.Number && (i.Level2Number == Group.Number || (Group.Number == "0" && string.IsNullOrEmpty(i.Level2Number))));
+				result = Production.Invoices.Where(i => i.InvoiceStatus != InvoiceStatus.Draft).SelectMany(i => i.Lines).Where(i => i.Level1Number == Group.Parent.Number && (i.Level2Number == Group.Number || (Group.Number == "0" && string.IsNullOrEmpty(i.Level2Number))));
 				break;
 			case 3:
-				result = Production.Invoices.Where((Invoice i) => i.InvoiceStatus != InvoiceStatus.Draft).SelectMany((Invoice i) => i.Lines).Where(delegate (InvoiceLine i)
+				result = Production.Invoices.Where(i => i.InvoiceStatus != InvoiceStatus.Draft).SelectMany(i => i.Lines).Where(i =>
 				{
 					if (i.Level1Number == Group.Parent.Parent.Number && (i.Level2Number == Group.Parent.Number || (Group.Parent.Number == "0" && string.IsNullOrEmpty(i.Level2Number))))
 					{
@@ -299,27 +293,26 @@ public class GroupedItemDto
 	{
 		// If any child is a subcontractor section, actual cost is the sum of child costs instead
 		// of matching invoice lines.
-		if (Children.Any((GroupedItemDto i) => i is SubContractorGroupedItemDto))
+		if (Children.Any(i => i is SubContractorGroupedItemDto))
 		{
-			return Children.Sum((GroupedItemDto i) => i.TotalActualCostAmount);
+			return Children.Sum(i => i.TotalActualCostAmount);
 		}
 		MenuItem parent = Group.Parent;
 		// Depth counts the group itself plus each ancestor, e.g. a group whose grandparent has no
 		// parent gives 3.
-		int num = 1;
+		int level = 1;
 		while (parent != null)
 		{
-			num++;
+			level++;
 			parent = parent.Parent;
 		}
-		return GetGroupInvoiceLines(num)?.Sum((InvoiceLine i) => i.Amount);
+		return GetGroupInvoiceLines(level)?.Sum(i => i.Amount);
 	}
 
 	protected IEnumerable<ChangeItem> GetChanges(Predicate<ChangeItem> predicate)
 	{
 		// Only edges whose target is a change are used, matched to changes by ItemId.
-		IEnumerable<Guid> itemIds = from i in ((IEnumerable<ICalculationEdge>)Edges).Where((ICalculationEdge i) => i.Target.IsChange())
-			select i.TargetID;
-		return Production.Changes.Where((ChangeItem i) => itemIds.Contains(i.ItemId) && predicate(i));
+		IEnumerable<Guid> itemIds = Edges.Where(i => i.Target.IsChange()).Select(i => i.TargetID);
+		return Production.Changes.Where(i => itemIds.Contains(i.ItemId) && predicate(i));
 	}
 }
