@@ -239,9 +239,7 @@ namespace PriceBankService.Client.Queries
             var restClient = new RestSharp.RestClient();
             var request = new RestSharp.RestRequest(url);
 
-            var content = restClient.DownloadData(request);
-
-            return content;
+            return restClient.DownloadData(request);
         }
     }
 }

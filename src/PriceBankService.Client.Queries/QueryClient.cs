@@ -39,42 +39,42 @@ namespace PriceBankService.Client.Queries
             // "/version/{n}" to the path instead, e.g. "items" with Version 3 becomes
             // "items/version/3".
             if (Version != null) parameters.Version = Version.ToString();
-            var client = new RestRequest(url, Method.POST);
-            client.AddJsonBody(parameters);
+            var request = new RestRequest(url, Method.POST);
+            request.AddJsonBody(parameters);
             // A fresh token is requested for every call; nothing here reuses an earlier one.
-            client.AddHeader("Authorization", $"Bearer {await _tokenService.GetToken()}");
-            var response = await Client.ExecuteTaskAsync<T>(client);
+            request.AddHeader("Authorization", $"Bearer {await _tokenService.GetToken()}");
+            var response = await Client.ExecuteTaskAsync<T>(request);
             if (!response.IsSuccessful) throw new Exception(response.ErrorMessage, response.ErrorException);
             return response.Data;
         }
         public async Task<T> Get<T>(string url)
         {
             if (Version != null) url += $"/version/{Version.Value}";
-            var client = new RestRequest(url, Method.GET);
-            client.AddHeader("Authorization", $"Bearer {await _tokenService.GetToken()}");
-            var response = await Client.ExecuteTaskAsync<T>(client);
+            var request = new RestRequest(url, Method.GET);
+            request.AddHeader("Authorization", $"Bearer {await _tokenService.GetToken()}");
+            var response = await Client.ExecuteTaskAsync<T>(request);
             if (!response.IsSuccessful) throw new Exception(response.ErrorMessage, response.ErrorException);
             return response.Data;
         }
         public async Task<T> Get<T>(string url, Guid id)
         {
             if (Version != null) url += $"/version/{Version.Value}";
-            var client = new RestRequest(url, Method.GET);
+            var request = new RestRequest(url, Method.GET);
             // Fills an "{id}" placeholder in url; the version suffix was appended before this, so
             // the placeholder must be in the caller's url.
-            client.AddUrlSegment("id", id);
-            client.AddHeader("Authorization", $"Bearer {await _tokenService.GetToken()}");
-            var response = await Client.ExecuteTaskAsync<T>(client);
+            request.AddUrlSegment("id", id);
+            request.AddHeader("Authorization", $"Bearer {await _tokenService.GetToken()}");
+            var response = await Client.ExecuteTaskAsync<T>(request);
             if (!response.IsSuccessful) throw new Exception(response.ErrorMessage, response.ErrorException);
             return response.Data;
         }
         public async Task<T> Get<T>(string url, List<Guid> ids)
         {
             if (Version != null) url += $"/version/{Version.Value}";
-            var client = new RestRequest(url, Method.POST);
-            client.AddJsonBody(ids);
-            client.AddHeader("Authorization", $"Bearer {await _tokenService.GetToken()}");
-            var response = await Client.ExecuteTaskAsync<T>(client);
+            var request = new RestRequest(url, Method.POST);
+            request.AddJsonBody(ids);
+            request.AddHeader("Authorization", $"Bearer {await _tokenService.GetToken()}");
+            var response = await Client.ExecuteTaskAsync<T>(request);
             if (!response.IsSuccessful) throw new Exception(response.ErrorMessage, response.ErrorException);
             return response.Data;
         }
@@ -84,20 +84,20 @@ namespace PriceBankService.Client.Queries
         public async Task<T> Get<T>(string url, string id)
         {
             if (Version != null) url += $"/version/{Version.Value}";
-            var client = new RestRequest(url, Method.GET);
-            client.AddUrlSegment("id", id);
-            client.AddHeader("Authorization", $"Bearer {await _tokenService.GetToken()}");
-            var response = await Client.ExecuteTaskAsync<T>(client);
+            var request = new RestRequest(url, Method.GET);
+            request.AddUrlSegment("id", id);
+            request.AddHeader("Authorization", $"Bearer {await _tokenService.GetToken()}");
+            var response = await Client.ExecuteTaskAsync<T>(request);
             if (!response.IsSuccessful) throw new Exception(response.ErrorMessage, response.ErrorException);
             return response.Data;
         }
         public async Task<T> Get<T>(string url, List<string> ids)
         {
             if (Version != null) url += $"/version/{Version.Value}";
-            var client = new RestRequest(url, Method.POST);
-            client.AddJsonBody(ids);
-            client.AddHeader("Authorization", $"Bearer {await _tokenService.GetToken()}");
-            var response = await Client.ExecuteTaskAsync<T>(client);
+            var request = new RestRequest(url, Method.POST);
+            request.AddJsonBody(ids);
+            request.AddHeader("Authorization", $"Bearer {await _tokenService.GetToken()}");
+            var response = await Client.ExecuteTaskAsync<T>(request);
             if (!response.IsSuccessful) throw new Exception(response.ErrorMessage, response.ErrorException);
             return response.Data;
         }

@@ -1,6 +1,5 @@
 using PriceBankService.Models;
 using PriceBankService.Models.Parameters;
-using RestSharp;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -45,10 +44,6 @@ namespace PriceBankService.Client.Queries
 
         public async Task<Resource> GetResource(Guid id)
         {
-            var request = new RestRequest("resources/{id}");
-
-            request.AddUrlSegment("id", id);
-
             return await Client.Get<Resource>("resources/{id}", id);
         }
 
@@ -60,10 +55,6 @@ namespace PriceBankService.Client.Queries
 
         public async Task<Resource> GetResource(string id)
         {
-            var request = new RestRequest("resources/{id}");
-
-            request.AddUrlSegment("id", id);
-
             return await Client.Get<Resource>("resources/{id}", id);
         }
 
